@@ -1,0 +1,148 @@
+/*
+ * Base model for article export screens: derived classes implement ArtikelAbrufen to fetch
+ * articles for the given filter values and then call ArtikelAbgerufen with the result, which
+ * raises ArtikelAbgerufenEvent for every subscriber. The event keeps its handlers in a private
+ * delegate field that is updated without a lock, so subscriptions from different threads are not
+ * lost. The event can only be raised through the protected ArtikelAbgerufen, which does nothing
+ * when there are no subscribers.
+ */
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using GalmeVio.Filter.Export;
+using GalmeVio.Framework.Filter.Export;
+using GalmeVio.Framework.Vorgaenge;
+using GalmeVio.Framework.Vorgaenge.VorgangsArt;
+using GalmeVio.Filter.Export.ExportArtikel;
+using GalmeVio.Framework.Filter.Suche;
+using GalmeVio.Framework.General.Attribute;
+using GalmeVio.Common.TOs;
+using GalmeVio.Framework.General.Vorgaenge;
+using GalmeVio.Framework.Exceptions;
+using GalmeVio.Framework.Filter;
+using GalmeVio.Common.Delegate;
+using GalmeVio.Framework.Filssystem;
+
+namespace GalmeVio.Filter.Artikel
+{
+    /// <summary>
+    /// Because the class is abstract, only derived models can be created; the constructor just
+    /// passes the process, export filter, import filter and automation flag on to
+    /// NcExportFilterModel.
+    /// </summary>
+    public abstract class NcExportBaseFilterArtikelModel : NcExportFilterModel
+    {
+        #region Delegates
+
+        /// <summary>
+        /// Delegatedefinition für das Abrufen der Artikel
+        /// </summary>
+        /// <param name="pArtikelTos">Abgerufenen Artikel</param>
+        public delegate void NdArtikelAbgerufen(List<NiToArtikel> pArtikelTos);
+
+        #endregion
+
+        #region Felder
+
+        /// <summary>
+        /// <see cref="NdArtikelAbgerufen"/>
+        /// </summary>
+        private NdArtikelAbgerufen artikelAbgerufenHandler;
+
+        #endregion
+
+        #region Ereignisse
+
+        #region ArtikelAbgerufenEvent
+
+        /// <summary>
+        /// Ereignis wird ausgelöst wenn die Artikel abgerufen worden sind.
+        /// </summary>
+        public event NdArtikelAbgerufen ArtikelAbgerufenEvent
+        {
+            // Retry loop: read the handler list, combine the new handler into a new list, and
+            // store it only if the field is unchanged since the read; otherwise CompareExchange
+            // returns the newer list and the loop combines onto that.
+            add
+            {
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen dg = this.artikelAbgerufenHandler;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen current2;
+                do
+                {
+                    current2 = dg;
+                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen value2 = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Combine(current2, value);
+                    dg = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, value2, current2);
+                }
+                while (dg != current2);
+            }
+            // Same loop with Delegate.Remove; removing the last handler leaves the field null,
+            // which ArtikelAbgerufen treats as having no subscribers.
+            remove
+            {
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen dg = this.artikelAbgerufenHandler;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen current2;
+                do
+                {
+                    current2 = dg;
+                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen value2 = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Remove(current2, value);
+                    dg = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, value2, current2);
+                }
+                while (dg != current2);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Methoden
+
+        #region public NcExportBaseFilterArtikelModel(NiVorgang pVorgang, GalmeVio.Filter.NiFilterItem pExportFilter, GalmeVio.Filter.NiFilterItem pImportFilter, bool pAutomatisiert)
+
+        /// <summary>
+        /// Initialisiert eine neue Instanz der <see cref="NcExportBaseFilterArtikelModel"/>-Klasse.
+        /// </summary>
+        /// <param name="pVorgang"><inheritdoc/></param>
+        /// <param name="pExportFilter"><inheritdoc/></param>
+        /// <param name="pImportFilter"><inheritdoc/></param>
+        /// <param name="pAutomatisiert"><inheritdoc/></param>
+        public NcExportBaseFilterArtikelModel(NiVorgang pVorgang, GalmeVio.Filter.NiFilterItem pExportFilter, GalmeVio.Filter.NiFilterItem pImportFilter, bool pAutomatisiert)
+            : base(pVorgang, pExportFilter, pImportFilter, pAutomatisiert)
+        {
+        }
+        #endregion
+
+        #region public abstract void ArtikelAbrufen(IDictionary<string, string> pFilterwerte)
+
+        /// <summary>
+        /// Methode zum Abrufen von Artikel.
+        /// </summary>
+        /// <param name="pFilterwerte">
+        /// Die Filterwerte, nach denen die Artikel abgefragt werden.
+        /// </param>
+        public abstract void ArtikelAbrufen(IDictionary<string, string> pFilterwerte);
+
+        /// <summary>
+        /// Methodenablauf nach dem Abrufen der Artikel vom EShop
+        /// </summary>
+        /// <param name="pArtikelTos">
+        /// Abgerufene Artikeldaten in <see cref="List{NiToArtikel}"/>
+        /// </param>
+        protected void ArtikelAbgerufen(List<NiToArtikel> pArtikelTos)
+        {
+            // With no subscriber the fetched articles are dropped without an exception, unlike the
+            // customer view's raise calls, which have no such check.
+            if (this.artikelAbgerufenHandler == null)
+                return;
+
+            // Handlers run one after another on the thread that called ArtikelAbgerufen; if that
+            // is not the UI thread, a subscribing view must move its control updates to the UI
+            // thread itself, as SetGridSource does in the customer view.
+            artikelAbgerufenHandler(pArtikelTos);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using GalmeVio.Common.Framework;
+using GalmeVio.Framework.General;
+using GalmeVio.Framework.TextKonfigurator;
+
+
+namespace GalmeVio.Framework.GUI.WPF.Steuerelemente
+{
+	/// <summary>
+	/// Kapselt einen Button mit eigenen Funktionen
+	/// </summary>
+	public class NcButton : Button
+	{
+	}
+}
