@@ -4,7 +4,6 @@
  * to 4, while Name carries the attribute with only false. The constructor always gives a new fee
  * its own field-status set in Tk.
  */
-using GalmeVio.Basis.Log;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TKs;
 using GalmeVio.Common.TOs;

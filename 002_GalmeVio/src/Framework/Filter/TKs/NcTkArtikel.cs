@@ -7,14 +7,10 @@
  * documents and suppliers. Every property is independent and starts at the enum's default, since
  * no constructor sets any of them.
  */
-using GalmeVio.Basis.Sqlbase;
-using GalmeVio.Basis.Sqlbase.Attribute;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TKs;
 using GalmeVio.Common.TOs;
 using GalmeVio.Framework.General.Attribute;
-using GalmeVio.Framework.General.Basis.Sqlszenen;
-using GalmeVio.Framework.General.Containers;
 using GalmeVio.Framework.General.Enumerations;
 using GalmeVio.Framework.Uebersetzungen;
 using GalmeVio.Framework.Filter.TKs;

@@ -419,7 +419,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
                     lTabControl = tcBuchungen;
                     break;
                 default:
-                    throw new NexException(Texte.ID_163, pVorgangsArt);
+                    return new List<NiHauptMenueEintrag>();
             }
 
             List<NiHauptMenueEintrag> lFinalEintraege = new List<NiHauptMenueEintrag>();
@@ -436,8 +436,8 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
         }
 
         /// <summary>
-        /// Walks every value of NeVorgangsArten through the overload above, which throws for any
-        /// value it has no nested control for.
+        /// Walks every value of NeVorgangsArten through the overload above, which gives an empty
+        /// list for any value it has no nested control for.
         /// </summary>
         public List<NiHauptMenueEintrag> GetHauptMenueEintraege()
         {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using GalmeVio.Common.Framework;
 using GalmeVio.Framework.General;
-using GalmeVio.Framework.TextKonfigurator;
 
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
@@ -203,7 +202,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 
 				// The rights path has the form "FullFormTypeName->ControlName"; this path,
 				// together with the RechteVerwaltung key, decides the status.
-				tmpRechtestatus = NcEnvironment.Rechteverwaltung.PruefeRecht(mRechteVerwaltung, tmpRechteVerlauf);
+				tmpRechtestatus = (NeRechteStatusEnum)NcEnvironment.Rechteverwaltung.PruefeRecht(mRechteVerwaltung, tmpRechteVerlauf);
 
 				// Rechtestatus setzen
 				if (tmpRechtestatus == NeRechteStatusEnum.aktiv) this.Visible = true;

@@ -1,0 +1,24 @@
+/*
+ * Die Statusanzeige des Hauptfensters: zeigt einen Titel und einen Text, solange ein Vorgang
+ * arbeitet, und wird mit Schliessen wieder geschlossen.
+ */
+using System;
+
+namespace GalmeVio.Common.Framework.GUI
+{
+    /// <summary>
+    /// Statusanzeige für laufende Vorgänge.
+    /// </summary>
+    public interface NiStatusAnzeige
+    {
+        /// <summary>
+        /// Öffnet die Statusanzeige mit Titel und Text.
+        /// </summary>
+        void Anzeigen(String pTitel, String pText);
+
+        /// <summary>
+        /// Schließt die Statusanzeige.
+        /// </summary>
+        void Schliessen();
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * Der Status eines automatischen Vorgangs, wie ihn die Automatisierungsübersicht zeigt.
+ */
+namespace GalmeVio.Framework.General.Enumerations
+{
+    /// <summary>
+    /// Status eines automatischen Vorgangs.
+    /// </summary>
+    public enum NeAutomatisierungsStatus
+    {
+        /// <summary>
+        /// Der Vorgang läuft nicht (mehr).
+        /// </summary>
+        Beendet
+    }
+}

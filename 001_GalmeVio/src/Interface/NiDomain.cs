@@ -1,0 +1,12 @@
+/*
+ * Die Web-Domain eines Shops.
+ */
+namespace GalmeVio.Interface
+{
+    /// <summary>
+    /// Domain eines Shops.
+    /// </summary>
+    public interface NiDomain
+    {
+    }
+}

@@ -1,0 +1,57 @@
+/*
+ * Die programmweiten Einstellungen: Verbindungs-Timeout, Währungskurse und die Platzierung der
+ * Reiter im Hauptmenü.
+ */
+using System.Collections.Generic;
+using GalmeVio.Common.Enumerations;
+using GalmeVio.Framework.General;
+using GalmeVio.Framework.General.Attribute;
+
+namespace GalmeVio.Framework.Einstellungen
+{
+    /// <summary>
+    /// Programmeinstellungen.
+    /// </summary>
+    public class NcPropEinstellungen : NcEinstellungen
+    {
+        /// <summary>
+        /// Timeout von Verbindungen in Sekunden.
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public int VerbindungsTimeOut
+        {
+            get { return this.EigenschaftLaden<int>(30, () => VerbindungsTimeOut); }
+            set { this.EigenschaftGeandert(() => VerbindungsTimeOut, value); }
+        }
+
+        /// <summary>
+        /// Platzierung der Reiter in den Seiten des Hauptmenüs.
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public NePlatzierungReiter PlatzierungReiter
+        {
+            get { return this.EigenschaftLaden<NePlatzierungReiter>(NePlatzierungReiter.Oben, () => PlatzierungReiter); }
+            set { this.EigenschaftGeandert(() => PlatzierungReiter, value); }
+        }
+
+        /// <summary>
+        /// Ob die Währungskurse tagesaktuell beim Webservice bestimmt werden.
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public bool WaehrungskurseTagesaktuellBestimmen
+        {
+            get { return this.EigenschaftLaden<bool>(true, () => WaehrungskurseTagesaktuellBestimmen); }
+            set { this.EigenschaftGeandert(() => WaehrungskurseTagesaktuellBestimmen, value); }
+        }
+
+        /// <summary>
+        /// Manuell zugeordnete Währungskurse (Währungskürzel zu Faktor).
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public Dictionary<string, string> WaehrungskurseZuordnung
+        {
+            get { return this.EigenschaftLaden<Dictionary<string, string>>(new Dictionary<string, string>(), () => WaehrungskurseZuordnung); }
+            set { this.EigenschaftGeandert(() => WaehrungskurseZuordnung, value); }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+/*
+ * A Windows Forms radio button of the program that carries the help IDs the designers set.
+ */
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace GalmeVio.Framework.GUI.Steuerelemente
+{
+	/// <summary>
+	/// Klasse für GalmeVio - Optionsfelder
+	/// </summary>
+	public class NcRadioButton : RadioButton, NiHelpControl
+	{
+		#region Eigenschaften
+
+		/// <summary>
+		/// Eine Id für die Hilfe
+		/// </summary>
+		[Browsable(true), Category("GalmeVio"), Description("Legt die ID fest unter der die Hilfe gesucht wird.")]
+		public String HelpID { get; set; }
+
+		/// <summary>
+		/// IDs der eingebetteten Hilfeinhalte
+		/// </summary>
+		[Browsable(true), Category("GalmeVio"), Description("Legt die IDs fest unter denen die Embedded-Hilfe gesucht wird.")]
+		public String[] EmbeddedHelpIDs { get; set; }
+
+		#endregion
+
+		#region Konstruktoren
+
+		public NcRadioButton()
+		{
+		}
+
+		/// <summary>
+		/// Designer-Konstruktor: meldet das Steuerelement beim Container an, damit es mit ihm
+		/// freigegeben wird.
+		/// </summary>
+		public NcRadioButton(IContainer container)
+		{
+			container.Add(this);
+		}
+
+		#endregion
+	}
+}

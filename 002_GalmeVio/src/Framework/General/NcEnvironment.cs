@@ -1,0 +1,64 @@
+/*
+ * Der zentrale Zugang zu den Diensten des Programms: Hauptfenster (Design), Hauptmenü,
+ * Rechteverwaltung, Programmeinstellungen und die Ordner für temporäre Dateien und Logdateien. Die
+ * Dienste werden beim Start des Programms gesetzt.
+ */
+using System;
+using System.IO;
+using GalmeVio.Framework.Dokumentation.Hilfe;
+using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.General.RechteVerwaltung;
+using GalmeVio.Framework.GUI.Design;
+using GalmeVio.Framework.GUI.Steuerelemente;
+
+namespace GalmeVio.Framework.General
+{
+    /// <summary>
+    /// Die Umgebung des Programms.
+    /// </summary>
+    public static class NcEnvironment
+    {
+        #region Eigenschaften
+        /// <summary>
+        /// Das Hauptfenster mit seinen Bereichen.
+        /// </summary>
+        public static NiGUIDesgin Design { get; internal set; }
+
+        /// <summary>
+        /// Das Hauptmenü.
+        /// </summary>
+        public static NiMenue HauptMenue { get; internal set; }
+
+        /// <summary>
+        /// Die Hilfe (F1 und eingebettete Hilfetexte).
+        /// </summary>
+        public static NiHilfe Hilfe { get; internal set; }
+
+        /// <summary>
+        /// Die Rechteverwaltung.
+        /// </summary>
+        public static NcRechteverwaltung Rechteverwaltung { get; internal set; }
+
+        /// <summary>
+        /// Die programmweiten Einstellungen.
+        /// </summary>
+        public static NcPropEinstellungen ProgrammEinstellungen { get; internal set; }
+
+        /// <summary>
+        /// Ordner für temporäre Dateien.
+        /// </summary>
+        public static String TempVerzeichnis
+        {
+            get { return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GalmeVio")).FullName; }
+        }
+
+        /// <summary>
+        /// Ordner der Logdateien.
+        /// </summary>
+        public static String LogVerzeichnis
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GalmeVio", "Log"); }
+        }
+        #endregion
+    }
+}

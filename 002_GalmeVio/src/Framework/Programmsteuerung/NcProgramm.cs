@@ -1,0 +1,44 @@
+/*
+ * Der Start des Programms: setzt die Umgebung (Einstellungen, Rechteverwaltung, Hauptfenster,
+ * Hauptmenü) und zeigt das Hauptfenster.
+ */
+using System;
+using System.Windows.Forms;
+using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.General;
+using GalmeVio.Framework.General.RechteVerwaltung;
+using GalmeVio.Framework.GUI;
+
+namespace GalmeVio.Framework.Programmsteuerung
+{
+    /// <summary>
+    /// Einstiegspunkt des Programms.
+    /// </summary>
+    public static class NcProgramm
+    {
+        #region Methoden
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(Initialisieren());
+        }
+
+        /// <summary>
+        /// Setzt die Umgebung des Programms und gibt das Hauptfenster zurück.
+        /// </summary>
+        internal static NcHauptfenster Initialisieren()
+        {
+            NcEnvironment.ProgrammEinstellungen = new NcPropEinstellungen();
+            NcEnvironment.Rechteverwaltung = new NcRechteverwaltung();
+
+            NcHauptfenster lHauptfenster = new NcHauptfenster();
+            NcEnvironment.Design = lHauptfenster;
+            NcEnvironment.HauptMenue = lHauptfenster.TabMenue;
+
+            return lHauptfenster;
+        }
+        #endregion
+    }
+}
