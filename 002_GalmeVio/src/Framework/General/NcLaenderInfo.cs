@@ -238,41 +238,57 @@ namespace GalmeVio.Framework.General
                 }
 
                 #region nicht verfügbare Länder manuell hinzufügen
-                // These entries use Add without a ContainsKey check, so no key here may already
-                // have come from the culture scan, or Add throws ArgumentException and the fill
-                // stops.
-                mLaender.Add("Westsahara", new CustomRegionInfo("Western Sahara", "Westsahara", "eh", "za"));
-                mLaender.Add("Uganda", new CustomRegionInfo("Uganda", "Uganda", "ug", "za"));
-                mLaender.Add("Namibia", new CustomRegionInfo("Namibia", "Namibia", "na", "za"));
+                // A key that the culture scan already produced is kept, and an entry whose base region
+                // this platform does not know is skipped, as the scan skips cultures without a region.
+                LandHinzufuegen("Westsahara", "Western Sahara", "Westsahara", "eh", "za");
+                LandHinzufuegen("Uganda", "Uganda", "Uganda", "ug", "za");
+                LandHinzufuegen("Namibia", "Namibia", "Namibia", "na", "za");
                 // Cyprus is stored under both its German and its English key, so name lookups in
                 // either language find it.
-                mLaender.Add("Zypern", new CustomRegionInfo("Cyprus", "Zypern", "cy", "gr"));
-                mLaender.Add("Cyprus", new CustomRegionInfo("Cyprus", "Zypern", "cy", "gr"));
-                mLaender.Add("Andorra", new CustomRegionInfo("Andorra", "Andorra", "ad", "es"));
-                mLaender.Add("Guadeloupe", new CustomRegionInfo("Guadeloupe", "Guadeloupe", "gp", "fr"));
-                mLaender.Add("Barbados", new CustomRegionInfo("Barbados", "Barbados", "bb", "gb"));
-                mLaender.Add("Französisch-Guayana", new CustomRegionInfo("Französisch-Guayana", "Französisch-Guayana", "gf", "fr"));
-                mLaender.Add("Ghana", new CustomRegionInfo("Ghana", "Ghana", "gh", "za"));
-                mLaender.Add("Great Britain", new CustomRegionInfo("Großbritannien", "Großbritannien", "gb", "gb"));
-                mLaender.Add("United Arab Emirates", new CustomRegionInfo("Vereinigte Arabische Emirate", "Vereinigte Arabische Emirate", "ae", "ae"));
-                mLaender.Add("Russian Federation", new CustomRegionInfo("Russland", "Russland", "ru", "ru"));
-                mLaender.Add("Hong Kong", new CustomRegionInfo("Hong Kong", "Hong Kong", "hk", "hk"));
-                mLaender.Add("Korea, Republic of", new CustomRegionInfo("Korea", "Korea", "kr", "kr"));
-                mLaender.Add("China", new CustomRegionInfo("China", "China", "cn", "cn"));
-                mLaender.Add("New Caledonia", new CustomRegionInfo("Neukaledonien", "Neukaledonien", "nc", "fr"));
-                mLaender.Add("Französisch-Polynesien", new CustomRegionInfo("Französisch-Polynesien", "Französisch-Polynesien", "pf", "fr"));
-                mLaender.Add("Serbien und Montenegro", new CustomRegionInfo("Serbien und Montenegro", "Serbien und Montenegro", "yu", "cs"));
-                mLaender.Add("Slowakei", new CustomRegionInfo("Slowakei", "Slowakei", "sk", "sk"));
-                mLaender.Add("Vereinigte Staaten von Amerika", new CustomRegionInfo("Vereinigte Staaten von Amerika", "Vereinigte Staaten von Amerika", "us", "us"));
-                mLaender.Add("Gibraltar", new CustomRegionInfo("Gibraltar", "Gibraltar", "gi", "gb"));
-                mLaender.Add("Tansania", new CustomRegionInfo("Tansania", "Tansania", "tz", "gb"));
-                mLaender.Add("Falklandinseln", new CustomRegionInfo("Falklandinseln", "Falklandinseln", "fk", "gb"));
-                mLaender.Add("Vereinigtes Königreich", new CustomRegionInfo("Großbritannien", "Großbritannien", "uk", "gb"));
-                mLaender.Add("Réunion", new CustomRegionInfo("Réunion", "Réunion", "re", "fr"));
+                LandHinzufuegen("Zypern", "Cyprus", "Zypern", "cy", "gr");
+                LandHinzufuegen("Cyprus", "Cyprus", "Zypern", "cy", "gr");
+                LandHinzufuegen("Andorra", "Andorra", "Andorra", "ad", "es");
+                LandHinzufuegen("Guadeloupe", "Guadeloupe", "Guadeloupe", "gp", "fr");
+                LandHinzufuegen("Barbados", "Barbados", "Barbados", "bb", "gb");
+                LandHinzufuegen("Französisch-Guayana", "Französisch-Guayana", "Französisch-Guayana", "gf", "fr");
+                LandHinzufuegen("Ghana", "Ghana", "Ghana", "gh", "za");
+                LandHinzufuegen("Great Britain", "Großbritannien", "Großbritannien", "gb", "gb");
+                LandHinzufuegen("United Arab Emirates", "Vereinigte Arabische Emirate", "Vereinigte Arabische Emirate", "ae", "ae");
+                LandHinzufuegen("Russian Federation", "Russland", "Russland", "ru", "ru");
+                LandHinzufuegen("Hong Kong", "Hong Kong", "Hong Kong", "hk", "hk");
+                LandHinzufuegen("Korea, Republic of", "Korea", "Korea", "kr", "kr");
+                LandHinzufuegen("China", "China", "China", "cn", "cn");
+                LandHinzufuegen("New Caledonia", "Neukaledonien", "Neukaledonien", "nc", "fr");
+                LandHinzufuegen("Französisch-Polynesien", "Französisch-Polynesien", "Französisch-Polynesien", "pf", "fr");
+                LandHinzufuegen("Serbien und Montenegro", "Serbien und Montenegro", "Serbien und Montenegro", "yu", "cs");
+                LandHinzufuegen("Slowakei", "Slowakei", "Slowakei", "sk", "sk");
+                LandHinzufuegen("Vereinigte Staaten von Amerika", "Vereinigte Staaten von Amerika", "Vereinigte Staaten von Amerika", "us", "us");
+                LandHinzufuegen("Gibraltar", "Gibraltar", "Gibraltar", "gi", "gb");
+                LandHinzufuegen("Tansania", "Tansania", "Tansania", "tz", "gb");
+                LandHinzufuegen("Falklandinseln", "Falklandinseln", "Falklandinseln", "fk", "gb");
+                LandHinzufuegen("Vereinigtes Königreich", "Großbritannien", "Großbritannien", "uk", "gb");
+                LandHinzufuegen("Réunion", "Réunion", "Réunion", "re", "fr");
                 #endregion
 
             }
 
+        }
+
+        /// <summary>
+        /// Fügt ein Land als CustomRegionInfo hinzu, das noch nicht im Dictionary steht
+        /// </summary>
+        private static void LandHinzufuegen(string pName, string pEnglishName, string pDisplayName, string pISOCode, string pBasisRegion)
+        {
+            try
+            {
+                if (!mLaender.ContainsKey(pName))
+                {
+                    mLaender.Add(pName, new CustomRegionInfo(pEnglishName, pDisplayName, pISOCode, pBasisRegion));
+                }
+            }
+            catch (ArgumentException)
+            {
+            }
         }
 
         /// <summary>
