@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.General.Kommunikation;
-using GalmeVio.Framework.Uebersetzungswerkzeug;
 
 namespace GalmeVio.Framework.Interface.PHPConnector
 {
