@@ -77,7 +77,7 @@ namespace GalmeVio.Framework.Uebersetzungen
         public const String ID_205 = "Eine Reihe der Antwort enthält keine Spalten.";
         public const String ID_206 = "Die Antwort enthält keine Anzahl der betroffenen Reihen.";
         public const String ID_227 = "Der Webserver hat mit einem Fehler geantwortet.";
-        public const String ID_228 = "Die Anfrage an den PHP-Connector ist fehlgeschlagen: {0}";
+        public const String ID_228 = "Die Antwort des PHP-Connectors konnte nicht entpackt werden: {0}";
         public const String ID_229 = "Ungültige Antwort des PHP-Connectors: {0}";
         public const String ID_230 = "Die Antwort des PHP-Connectors ist kein XML-Dokument.";
         public const String ID_231 = "Die Antwort des PHP-Connectors enthält kein Ergebnis.";
@@ -85,7 +85,9 @@ namespace GalmeVio.Framework.Uebersetzungen
         public const String ID_233 = "Zur Antwort mit der ID '{0}' gibt es keine Anfrage.";
         public const String ID_234 = "Der Dateianfragetyp '{0}' wird nicht unterstützt.";
         public const String ID_235 = "Die SQL-Anfrage ist fehlgeschlagen (Fehler {0}): {1}";
-        public const String ID_236 = "Die Dateianfrage ist fehlgeschlagen (Fehler {0}): {1}";
+        public const String ID_236 = "Der SQL-Befehl ist fehlgeschlagen (Fehler {0}): {1}";
+        public const String ID_237 = "Die Verbindung zum PHP-Connector steht (PHP {0}).";
+        public const String ID_238 = "Die Verbindung zum PHP-Connector ist fehlgeschlagen: {0}";
         public const String ID_251 = "Die FTP-Verbindung ist fehlgeschlagen: {0}";
         public const String ID_289 = "Ein Loggingbericht mit dem Namen '{0}' existiert bereits.";
         #endregion

@@ -27,10 +27,7 @@ using GalmeVio.Framework.Interface.PHPConnector.MySQL;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.General.Helper;
-using GalmeVio.Framework.TextKonfigurator;
-using GalmeVio.Framework.GUI.Textkonfigurator;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.Uebersetzungen.Dateien;
 
 
 namespace GalmeVio.Framework.Interface.PHPConnector

@@ -212,10 +212,10 @@ namespace GalmeVio.Framework.Interface.PHPConnector
             List<string> dateien = mFTP.DateienAuflisten();
 
             //Ordner auf aktueller Ebene
-            if (verzeichnisse != null && verzeichnisse.Count > 0)
+            if (verzeichnisse != null)
             {
-                // The test and the descent run only when the folder lists at least one directory;
-                // otherwise this branch gives false.
+                // The test also runs for a folder without subfolders, e.g. one holding only the
+                // wanted files.
                 bool gefunden = true;
 
                 //Überprüfung, ob Ordnerstruktur dem Suchsystem entspricht

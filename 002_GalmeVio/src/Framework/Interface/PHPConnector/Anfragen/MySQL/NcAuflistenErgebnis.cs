@@ -52,7 +52,7 @@ namespace GalmeVio.Framework.Interface.PHPConnector.Anfragen.MySQL
 
             // The path starts with //, so it matches every Ordner element in the whole document,
             // not only those below pErgebnisKnoten.
-            var ordnerCollection = pErgebnisKnoten.SelectNodes("//Ordner");
+            var ordnerCollection = pErgebnisKnoten.SelectNodes(".//Ordner");
             if (ordnerCollection != null)
             {
                 foreach (XmlNode item in ordnerCollection)
@@ -65,7 +65,7 @@ namespace GalmeVio.Framework.Interface.PHPConnector.Anfragen.MySQL
                 }
             }
 
-            var dateiCollection = pErgebnisKnoten.SelectNodes("//Datei");
+            var dateiCollection = pErgebnisKnoten.SelectNodes(".//Datei");
             if (dateiCollection != null)
             {
                 foreach (XmlNode item in dateiCollection)
