@@ -8,7 +8,6 @@ using System.Xml;
 
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Helper;
-using GalmeVio.Framework.TextKonfigurator;
 using System.Globalization;
 
 

@@ -221,7 +221,7 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator
 			string lText = string.Empty;
 
 			// Text attributes are appended verbatim and field attributes as #Type->Field# tokens
-			// using the stored ToFeld; attributes of any other type add nothing.
+			// using the display name of the stored ToFeld; attributes of any other type add nothing.
 			foreach (NcAttribut lAttribut in mTextKonfigurator.Attribute)
 			{
 				if (lAttribut is NcTextAttribut)
@@ -235,11 +235,31 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator
 					if (lToAttribut.Instanz.HasValue && !string.IsNullOrEmpty(lToAttribut.Instanz.ToString()))
 						lTyp = lToAttribut.Instanz.ToString();
 
-					lText = string.Format("{0}#{1}->{2}#", lText, lTyp, lToAttribut.ToFeld);
+					lText = string.Format("{0}#{1}->{2}#", lText, lTyp, AngezeigtesFeld(lToAttribut));
 				}
 			}
 
 			rtbText.Text = lText;
+		}
+
+		/// <summary>
+		/// Der Anzeigename des Feldes, wie ihn der Baum zeigt und TextToAttributes erkennt: aus
+		/// NaFeldInformation der Eigenschaft im Tk der passenden Variablen, sonst der Feldname.
+		/// </summary>
+		private string AngezeigtesFeld(NcToAttribut pToAttribut)
+		{
+			foreach (NcVariablenContainer lContainer in mTextKonfigurator.Variablen)
+			{
+				Type lTkTyp = lContainer.Tk.GetType();
+				PropertyInfo lProperty = lTkTyp.GetProperty(pToAttribut.ToFeld);
+				if (lProperty == null || lContainer.Instanz != pToAttribut.Instanz || lTkTyp.Name.Replace("NcTk", "") != pToAttribut.ToTyp)
+					continue;
+
+				NaFeldInformation[] lFeldInformationen = (NaFeldInformation[])lProperty.GetCustomAttributes(typeof(NaFeldInformation), false);
+				if (lFeldInformationen.Length > 0)
+					return lFeldInformationen[0].AngezeigterName;
+			}
+			return pToAttribut.ToFeld;
 		}
 
 		/// <summary>

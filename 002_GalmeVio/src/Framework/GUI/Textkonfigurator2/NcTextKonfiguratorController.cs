@@ -9,14 +9,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalmeVio.Common;
-using GalmeVio.Common.Converter;
 using GalmeVio.Common.Enumerations;
-using GalmeVio.Common.Parameter;
-using GalmeVio.Common.Reflection;
 using GalmeVio.Common.TKs;
-using GalmeVio.Framework.GUI.Glieder;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.GUI.TextKonfigurator;
 using GalmeVio.Framework.General.Attribute;
 
 namespace GalmeVio.Framework.GUI.Textkonfigurator2
