@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -33,6 +34,11 @@ namespace GalmeVio.Framework.General
         /// Die Hilfe (F1 und eingebettete Hilfetexte).
         /// </summary>
         public static NiHilfe Hilfe { get; internal set; }
+
+        /// <summary>
+        /// Das Logging des Programms.
+        /// </summary>
+        public static NiLogger Log { get; internal set; }
 
         /// <summary>
         /// Die Rechteverwaltung.

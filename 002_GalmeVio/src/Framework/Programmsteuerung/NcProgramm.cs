@@ -4,6 +4,7 @@
  */
 using System;
 using System.Windows.Forms;
+using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -32,10 +33,15 @@ namespace GalmeVio.Framework.Programmsteuerung
         {
             NcEnvironment.ProgrammEinstellungen = new NcPropEinstellungen();
             NcEnvironment.Rechteverwaltung = new NcRechteverwaltung();
+            NcLogger lLog = new NcLogger();
+            NcEnvironment.Log = lLog;
+            lLog.Initialisieren();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
             NcEnvironment.HauptMenue = lHauptfenster.TabMenue;
+            lHauptfenster.Menueleiste.Control = new NcMenueleiste();
+            lHauptfenster.Logging.Control = new NcLoggingAnzeige();
 
             return lHauptfenster;
         }

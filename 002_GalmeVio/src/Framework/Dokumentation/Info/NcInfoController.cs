@@ -8,14 +8,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalmeVio.Common.Framework;
-using GalmeVio.Framework.General.Attribute.Profiling;
 using GalmeVio.Framework.General.Helper;
-using GalmeVio.Framework.Uebersetzungswerkzeug;
 using PostSharp.Laos;
 
-using Settings = GalmeVio.Framework.Properties.Settings;
-using Textkonfigurator = GalmeVio.Framework.GUI.Textkonfigurator;
-using Kommunikation = GalmeVio.Framework.General.Kommunikation;
 
 namespace GalmeVio.Framework.Dokumentation.Info
 {

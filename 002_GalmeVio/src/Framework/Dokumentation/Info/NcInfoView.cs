@@ -17,9 +17,7 @@ using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.General;
 using GalmeVio.Common;
 using PostSharp.Laos;
-using GalmeVio.Framework.GUI.Steuerelemente.Dialoge;
 using System.Diagnostics;
-using GalmeVio.Framework.CrossCutting.Trace;
 
 namespace GalmeVio.Framework.Dokumentation.Info
 {

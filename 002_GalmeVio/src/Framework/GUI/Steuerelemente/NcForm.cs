@@ -1,6 +1,7 @@
 /*
  * Die Basis aller Fenster und Dialoge des Programms.
  */
+using System;
 using System.Windows.Forms;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
@@ -10,5 +11,9 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
     /// </summary>
     public class NcForm : Form
     {
+        /// <summary>
+        /// Eine Id für die Hilfe
+        /// </summary>
+        public String HelpID { get; set; }
     }
 }

@@ -123,7 +123,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
             }
 
             // The stored report is deregistered before it leaves the list.
-            tLoggingBericht.LoggingBerichtDeregistrieren();
+            tLoggingBericht?.LoggingBerichtDeregistrieren();
             mLoggingBerichte.Remove(tLoggingBericht);
         }
 

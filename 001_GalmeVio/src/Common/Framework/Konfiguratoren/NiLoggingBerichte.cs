@@ -1,0 +1,20 @@
+/*
+ * Die Loggingberichte des Programms (E-Mail-Berichte über Logeinträge): ihre Liste und die Seite,
+ * auf der der Benutzer sie in der Konfiguration anlegt, ändert und löscht.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace GalmeVio.Common.Framework.Konfiguratoren
+{
+    /// <summary>
+    /// Verwaltung der Loggingberichte.
+    /// </summary>
+    public interface NiLoggingBerichte
+    {
+        /// <summary>
+        /// Die Einstellungsseite der Loggingberichte für die Konfiguration.
+        /// </summary>
+        Control View { get; }
+    }
+}
