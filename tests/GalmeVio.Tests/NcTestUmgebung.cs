@@ -30,7 +30,10 @@ namespace GalmeVio.Tests
         /// </summary>
         internal static NcHauptfenster Starten()
         {
-            NeueEinstellungen();
+            // Die Logdatei liegt je Start neben den Einstellungen (Mono liest den Anwendungsdatenordner
+            // aus XDG_CONFIG_HOME); log4net verliert die Appender früherer Starts.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.GetDirectoryName(NeueEinstellungen()));
+            log4net.LogManager.ResetConfiguration();
             return NcProgramm.Initialisieren();
         }
     }

@@ -172,11 +172,12 @@ namespace GalmeVio.Framework.General
         {
             // The zip always has the same name in the temp directory, so each packed send
             // overwrites the file left by the previous one.
-            string zipPath = string.Format(@"{0}\Anhang.zip", NcEnvironment.TempVerzeichnis);
+            string zipPath = Path.Combine(NcEnvironment.TempVerzeichnis, "Anhang.zip");
 
+            // The attachments are disposed after every send, which releases their files (e.g. the zip).
+            MailMessage mail = new MailMessage();
             try
             {
-                MailMessage mail = new MailMessage();
                 string bezeichnung = string.Empty;
 
                 // Checks run in this order: sender, recipients, subject. The first failure throws
@@ -321,6 +322,10 @@ namespace GalmeVio.Framework.General
                 string fehlerText = string.Format("{0}: {1}", GalmeVio.Framework.Uebersetzungen.Texte.ID_101, e.Message);
 
                 throw new NexWarnException(fehlerText, e);
+            }
+            finally
+            {
+                mail.Attachments.Dispose();
             }
         }
 

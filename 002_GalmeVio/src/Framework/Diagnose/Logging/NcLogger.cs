@@ -331,6 +331,15 @@ namespace GalmeVio.Framework.Diagnose.Logging
             return false;
         }
 
+        /// <summary>
+        /// Formatiert nur, wenn Argumente übergeben sind: eine Meldung ohne Argumente (etwa
+        /// ex.Message) darf geschweifte Klammern enthalten.
+        /// </summary>
+        private static string Formatieren(string pMessage, object[] pArgs)
+        {
+            return pArgs == null || pArgs.Length == 0 ? pMessage : string.Format(pMessage, pArgs);
+        }
+
         #region Debug
 
         /// <summary>
@@ -422,11 +431,11 @@ namespace GalmeVio.Framework.Diagnose.Logging
             // pMessage refers to a placeholder index that pArgs does not supply.
             if (!pAutomatisiert)
             {
-                mLogger.Debug(string.Format(pMessage, pArgs), pException);
+                mLogger.Debug(Formatieren(pMessage, pArgs), pException);
                 return;
             }
 
-            this.mLoggerAutomatisiert.Debug(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Debug(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -457,10 +466,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Debug(string.Format(pMessage, pArgs), tNexException);
+                mLogger.Debug(Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Debug(string.Format(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Debug(Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -568,10 +577,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             }
             if (!pAutomatisiert)
             {
-                mLogger.Info(string.Format(pMessage, pArgs), pException);
+                mLogger.Info(Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Info(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Info(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -604,10 +613,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Info(string.Format(pMessage, pArgs), tNexException);
+                mLogger.Info(Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Info(string.Format(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Info(Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -721,10 +730,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             {
                 // The message is formatted before logging. With pArgs empty, pMessage must contain
                 // no format items, or string.Format throws.
-                mLogger.Warn(string.Format(pMessage, pArgs), pException);
+                mLogger.Warn(Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Warn(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Warn(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -755,10 +764,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Warn(string.Format(pMessage, pArgs), tNexException);
+                mLogger.Warn(Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Warn(string.Format(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Warn(Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -861,10 +870,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             }
             if (!pAutomatisiert)
             {
-                mLogger.Error(string.Format(pMessage, pArgs), pException);
+                mLogger.Error(Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Error(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Error(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -896,10 +905,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Error(string.Format(pMessage, pArgs), tNexException);
+                mLogger.Error(Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Error(string.Format(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Error(Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -993,10 +1002,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             {
                 // As in the other formatted overloads with an exception, pArgs must cover every
                 // placeholder in pMessage.
-                mLogger.Fatal(string.Format(pMessage, pArgs), pException);
+                mLogger.Fatal(Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Fatal(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -1021,10 +1030,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Fatal(string.Format(pMessage, pArgs), pException);
+                mLogger.Fatal(Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(string.Format(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Fatal(Formatieren(pMessage, pArgs), pException);
             return;
         }
 
