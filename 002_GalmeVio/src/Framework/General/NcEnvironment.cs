@@ -45,6 +45,16 @@ namespace GalmeVio.Framework.General
         public static NcPropEinstellungen ProgrammEinstellungen { get; internal set; }
 
         /// <summary>
+        /// Die Seite Konfiguration des Hauptmenüs; EinstellungHinzufuegen nimmt weitere Einstellungsseiten auf.
+        /// </summary>
+        public static NcKonfiguration Konfiguration { get; internal set; }
+
+        /// <summary>
+        /// Die Proxy-Einstellungen für HTTP-Verbindungen.
+        /// </summary>
+        public static NcPropProxy Proxy { get; internal set; }
+
+        /// <summary>
         /// Ordner für temporäre Dateien.
         /// </summary>
         public static String TempVerzeichnis

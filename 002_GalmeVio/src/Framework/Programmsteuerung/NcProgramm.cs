@@ -37,6 +37,10 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.Design = lHauptfenster;
             NcEnvironment.HauptMenue = lHauptfenster.TabMenue;
 
+            NcEnvironment.Proxy = new NcPropProxy();
+            NcEnvironment.Konfiguration = new NcKonfiguration();
+            NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+
             return lHauptfenster;
         }
         #endregion

@@ -65,7 +65,8 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
                 {
                     if (lControl is NiBenachrichtigungsControl)
                     {
-                        (lControl as NiBenachrichtigungsControl).BeforeControlVerlassen(false);
+                        if (!(lControl as NiBenachrichtigungsControl).BeforeControlVerlassen(true))
+                            e.Cancel = true;
                     }
                 }
             }
@@ -119,7 +120,8 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
                 {
                     if (lControl is NiBenachrichtigungsControl)
                     {
-                        (lControl as NiBenachrichtigungsControl).BeforeControlVerlassen(false);
+                        if (!(lControl as NiBenachrichtigungsControl).BeforeControlVerlassen(true))
+                            e.Cancel = true;
                     }
                 }
             }
