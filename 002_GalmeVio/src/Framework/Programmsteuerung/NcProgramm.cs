@@ -43,6 +43,10 @@ namespace GalmeVio.Framework.Programmsteuerung
             lHauptfenster.Menueleiste.Control = new NcMenueleiste();
             lHauptfenster.Logging.Control = new NcLoggingAnzeige();
 
+            NcEnvironment.Proxy = new NcPropProxy();
+            NcEnvironment.Konfiguration = new NcKonfiguration();
+            NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+
             return lHauptfenster;
         }
         #endregion
