@@ -1,9 +1,10 @@
 /*
- * Die programmweiten Einstellungen: Verbindungs-Timeout, Währungskurse und die Platzierung der
- * Reiter im Hauptmenü.
+ * Die programmweiten Einstellungen: Verbindungs-Timeout, Währungskurse, die Platzierung der
+ * Reiter im Hauptmenü und die Adresse des Hilfeservers.
  */
 using System.Collections.Generic;
 using GalmeVio.Common.Enumerations;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Attribute;
 
@@ -52,6 +53,16 @@ namespace GalmeVio.Framework.Einstellungen
         {
             get { return this.EigenschaftLaden<Dictionary<string, string>>(new Dictionary<string, string>(), () => WaehrungskurseZuordnung); }
             set { this.EigenschaftGeandert(() => WaehrungskurseZuordnung, value); }
+        }
+
+        /// <summary>
+        /// Basisadresse des Hilfeservers (Hilfeseiten, eingebettete Hilfe und ihre Bilder).
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public string HilfeURL
+        {
+            get { return this.EigenschaftLaden<string>(NcHilfe.mHILFE_URL, () => HilfeURL); }
+            set { this.EigenschaftGeandert(() => HilfeURL, value); }
         }
     }
 }

@@ -5,6 +5,7 @@
 using System;
 using System.Windows.Forms;
 using GalmeVio.Framework.Diagnose.Logging;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -36,6 +37,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcLogger lLog = new NcLogger();
             NcEnvironment.Log = lLog;
             lLog.Initialisieren();
+            NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;

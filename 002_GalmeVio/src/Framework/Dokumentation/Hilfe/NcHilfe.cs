@@ -13,14 +13,12 @@ using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 using System.Text;
-using System.Web.UI;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Framework.GUI.Steuerelemente;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.Uebersetzungen;
 using System;
-using GalmeVio.Framework.General.Factories;
 using PostSharp.Laos;
 
 namespace GalmeVio.Framework.Dokumentation.Hilfe
@@ -48,8 +46,9 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
         private Dictionary<string, Image> mEmbeddedHilfeBilder = new Dictionary<string, Image>();
         /// <summary>
         /// Base address for the help pages, the XML catalogue and the images.
+        /// Vorgabe der Einstellung HilfeURL (NcPropEinstellungen).
         /// </summary>
-        private const string mHILFE_URL = "http://hilfe.vendor.example";
+        internal const string mHILFE_URL = "http://hilfe.vendor.example";
         
         public NcHilfe()
         {
@@ -107,9 +106,10 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
             }
 
             // For example, the ID "T_1437" becomes "t_1437.html" under the base address.
-            lURLString = string.Format("{0}/{1}.html", mHILFE_URL, lURLString);
+            lURLString = string.Format("{0}/{1}.html", NcEnvironment.ProgrammEinstellungen.HilfeURL, lURLString);
 
-            var lGoToURL = new System.Diagnostics.ProcessStartInfo(lURLString);
+            // Unter Unix (Mono) übergibt xdg-open die Adresse an den Browser des Systems.
+            var lGoToURL = Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", lURLString) : new System.Diagnostics.ProcessStartInfo(lURLString);
             // Starting a process with a URL makes the shell open it in the default browser.
             System.Diagnostics.Process.Start(lGoToURL);
         }
@@ -219,7 +219,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                 {
                     lClient.Proxy = NcEnvironment.Proxy.GetHTTPWebProxy();
                 }
-                string lHilfeURL = NcFile.URLCombine(mHILFE_URL, "EmbeddedHilfe.xml?");
+                string lHilfeURL = NcFile.URLCombine(NcEnvironment.ProgrammEinstellungen.HilfeURL, "EmbeddedHilfe.xml?");
                 Byte[] lByteResult = lClient.DownloadData(lHilfeURL);
 
                 // Encoding.UTF8.GetString keeps a leading byte order mark as the character U+FEFF.
@@ -298,9 +298,9 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                 }
 
                 // pName is treated as a path relative to the help server's base address.
-                string lBildURL = NcFile.URLCombine(mHILFE_URL, pName);
+                string lBildURL = NcFile.URLCombine(NcEnvironment.ProgrammEinstellungen.HilfeURL, pName);
                 System.IO.Stream lBildStream = lClient.OpenRead(lBildURL);
-                Bitmap lBild = new Bitmap(lBildStream);
+                Bitmap lBild = new Bitmap(new Bitmap(lBildStream));
                 lBildStream.Flush();
                 lBildStream.Close();
                 
