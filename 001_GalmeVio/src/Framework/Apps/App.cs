@@ -20,11 +20,20 @@ namespace GalmeVio.Framework.Apps
     /// Values are spaced by ten and stored as the underlying int, so only 10, 20 and 30 are
     /// defined; any other number cast to this type matches none of the names.
     /// </summary>
+    [Flags]
     public enum NeAppSichtbarkeit
     {
         NichtSichtbar	= 10,
         Sichtbar		= 20,
-        NichtErstellbar	= 30
+        NichtErstellbar	= 30,
+        /// <summary>
+        /// Der AppTyp wird im Marktplatz zum Erstellen angeboten.
+        /// </summary>
+        Marktplatz		= 64,
+        /// <summary>
+        /// Eine App des Typs gehört zum Appsystem und steht auf jeder Seite (z. B. der Appmanager).
+        /// </summary>
+        Appsystem		= 128
     }
 
     /// <summary>

@@ -31,7 +31,7 @@ namespace GalmeVio.Framework.Apps
             KonfigurierenErlaubt = false;
             LoeschenErlaubt = false;
             VerschiebenErlaubt = false;
-            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Resources.plus_grau_50x50);
+            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Properties.Resources.plus_grau_50x50);
         }
 
         private void NcBaseWidget_MouseDown(object sender, MouseButtonEventArgs e)
@@ -43,12 +43,12 @@ namespace GalmeVio.Framework.Apps
 
         private void NcBaseWidget_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Resources.plus_gruen_50x50);
+            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Properties.Resources.plus_gruen_50x50);
         }
 
         private void NcBaseWidget_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Resources.plus_grau_50x50);
+            imgHinzufuegen.Source = NcBilderHelper.CreateBitmapSourceFromBitmap(Properties.Resources.plus_grau_50x50);
         }
 
         public override void RegisterEvents(NiWidgetRahmen pWidgetBase)

@@ -11,7 +11,6 @@ using GalmeVio.Common;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TKs;
 using GalmeVio.Framework.Apps;
-using GalmeVio.Framework.Apps.Nachrichten;
 using GalmeVio.Framework.Apps.Widgets;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.Properties;
@@ -25,6 +24,11 @@ namespace GalmeVio.Framework.GUI
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Integration.ElementHost elementHost;
 		private NcWidgetContainer ncWidgetContainer1;
+		private GalmeVio.Framework.GUI.Steuerelemente.NcPanel pnlFeedback;
+		private GalmeVio.Framework.GUI.Steuerelemente.NcLabel lbFeedback;
+		private GalmeVio.Framework.GUI.Steuerelemente.NcTextBox txtFeedback;
+		private GalmeVio.Framework.GUI.Steuerelemente.NcButton btnFeedbackSenden;
+		private NcWidgetContainerSeite mStartSeite;
 
 		public NcStartseite()
 		{
@@ -46,10 +50,18 @@ namespace GalmeVio.Framework.GUI
 
 		private void Initialisieren()
 		{
+			ncWidgetContainer1.ParentControl = this;
+			NcEnvironment.AppManager.WidgetContainerRegistrieren(ncWidgetContainer1);
+			mStartSeite = new NcWidgetContainerSeite(ncWidgetContainer1, 0, 0, "Start");
+			ncWidgetContainer1.SeiteHinzufuegen(mStartSeite);
 		}
 
+		/// <summary>
+		/// Lädt die Apps der Startseite und zeigt sie an.
+		/// </summary>
 		public void Anzeigen()
 		{
+			mStartSeite.Anzeigen();
 		}
 
 		#region Private Methoden
@@ -76,6 +88,12 @@ namespace GalmeVio.Framework.GUI
 		private void InitializeComponent()
 		{
 			this.elementHost = new System.Windows.Forms.Integration.ElementHost();
+			this.ncWidgetContainer1 = new GalmeVio.Framework.Apps.Widgets.NcWidgetContainer();
+			this.pnlFeedback = new GalmeVio.Framework.GUI.Steuerelemente.NcPanel();
+			this.lbFeedback = new GalmeVio.Framework.GUI.Steuerelemente.NcLabel();
+			this.txtFeedback = new GalmeVio.Framework.GUI.Steuerelemente.NcTextBox();
+			this.btnFeedbackSenden = new GalmeVio.Framework.GUI.Steuerelemente.NcButton();
+			this.pnlFeedback.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// elementHost
@@ -88,14 +106,51 @@ namespace GalmeVio.Framework.GUI
 			this.elementHost.Text = "elementHost1";
 			this.elementHost.Child = this.ncWidgetContainer1;
 			// 
+			// pnlFeedback
+			// 
+			this.pnlFeedback.Controls.Add(this.txtFeedback);
+			this.pnlFeedback.Controls.Add(this.lbFeedback);
+			this.pnlFeedback.Controls.Add(this.btnFeedbackSenden);
+			this.pnlFeedback.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.pnlFeedback.Name = "pnlFeedback";
+			this.pnlFeedback.Padding = new System.Windows.Forms.Padding(3);
+			this.pnlFeedback.Size = new System.Drawing.Size(864, 29);
+			this.pnlFeedback.TabIndex = 6;
+			// 
+			// lbFeedback
+			// 
+			this.lbFeedback.AutoSize = true;
+			this.lbFeedback.Dock = System.Windows.Forms.DockStyle.Left;
+			this.lbFeedback.Name = "lbFeedback";
+			this.lbFeedback.Padding = new System.Windows.Forms.Padding(0, 4, 3, 0);
+			this.lbFeedback.Text = "Ihr Feedback:";
+			// 
+			// txtFeedback
+			// 
+			this.txtFeedback.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.txtFeedback.Name = "txtFeedback";
+			this.txtFeedback.TabIndex = 0;
+			// 
+			// btnFeedbackSenden
+			// 
+			this.btnFeedbackSenden.Dock = System.Windows.Forms.DockStyle.Right;
+			this.btnFeedbackSenden.Name = "btnFeedbackSenden";
+			this.btnFeedbackSenden.Size = new System.Drawing.Size(120, 23);
+			this.btnFeedbackSenden.TabIndex = 1;
+			this.btnFeedbackSenden.Text = "Feedback senden";
+			this.btnFeedbackSenden.Click += new System.EventHandler(this.btnFeedbackSenden_Click);
+			// 
 			// NcStartseite
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.Control;
 			this.Controls.Add(this.elementHost);
+			this.Controls.Add(this.pnlFeedback);
 			this.Name = "NcStartseite";
 			this.Size = new System.Drawing.Size(864, 581);
+			this.pnlFeedback.ResumeLayout(false);
+			this.pnlFeedback.PerformLayout();
 			this.ResumeLayout(false);
 		}
 	}

@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -43,6 +44,11 @@ namespace GalmeVio.Framework.General
         /// Die programmweiten Einstellungen.
         /// </summary>
         public static NcPropEinstellungen ProgrammEinstellungen { get; internal set; }
+
+        /// <summary>
+        /// Der AppManager (AppTypen und Apps der Startseite).
+        /// </summary>
+        public static NiAppManager AppManager { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using GalmeVio.Common.Framework;
 using GalmeVio.Framework.General;
-using GalmeVio.Framework.TextKonfigurator;
 
 
 namespace GalmeVio.Framework.GUI.WPF.Steuerelemente

@@ -1,7 +1,6 @@
 using System.Windows;
 
 using GalmeVio.Common.Framework;
-using GalmeVio.Framework.TextKonfigurator;
 using GalmeVio.Framework.GUI.WPF.Steuerelemente;
 
 using DevExpress.Xpf.Editors;
