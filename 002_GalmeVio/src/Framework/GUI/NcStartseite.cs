@@ -72,8 +72,28 @@ namespace GalmeVio.Framework.GUI
 
 		#endregion
 
+		/// <summary>
+		/// Sendet das Feedback wie das Ticket-Fenster seine Beschreibung: ein leeres Feedback meldet
+		/// einen Hinweis, Erfolg und Fehler des Versands eine Meldung.
+		/// </summary>
 		internal void FeedbackEmailVersenden()
 		{
+			if (String.IsNullOrEmpty(txtFeedback.Text))
+			{
+				MessageBox.Show("Bitte geben Sie Ihr Feedback ein!", "Feedback fehlt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+
+			try
+			{
+				new NcFeedbackModel().LogEmailversenden(txtFeedback.Text);
+				txtFeedback.Clear();
+				MessageBox.Show("Email erfolgreich versendet!", "Email versendet", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show((ex.InnerException ?? ex).Message, "Fehler beim versenden der Email", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 
 		protected override void Dispose(bool disposing)
