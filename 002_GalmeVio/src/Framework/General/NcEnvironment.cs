@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
@@ -59,6 +60,11 @@ namespace GalmeVio.Framework.General
         /// Die Proxy-Einstellungen für HTTP-Verbindungen.
         /// </summary>
         public static NcPropProxy Proxy { get; internal set; }
+
+        /// <summary>
+        /// Der AppManager (AppTypen und Apps der Startseite).
+        /// </summary>
+        public static NiAppManager AppManager { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.
