@@ -9,19 +9,28 @@ using GalmeVio.Framework.Diagnose;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Exceptions;
+using GalmeVio.Framework.GUI;
 using GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator;
 using GalmeVio.Framework.Uebersetzungen;
+using TabControl = LidorSystems.IntegralUI.Containers.TabControl;
 using Xunit;
 
 namespace GalmeVio.Tests
 {
     public class NcLoggingBerichteTests
     {
+        /// <summary>
+        /// Startet das Programm und öffnet im Hauptmenü die Konfiguration mit der Seite Loggingberichte.
+        /// </summary>
         private static NcLoggingKonfiguratorView Seite()
         {
-            NcLoggingKonfiguratorView lSeite = ((NcLoggingKonfiguratorController)NcEnvironment.Log.LoggingBerichte).mView;
-            new Form { Controls = { lSeite } }.Show();
-            return lSeite;
+            NcHauptfenster lFenster = NcTestUmgebung.Starten();
+            lFenster.Show();
+            TabControl lMenue = (TabControl)lFenster.TabMenue.Controls[0];
+            lMenue.SelectedPage = lMenue.Pages["Konfiguration"];
+            TreeView lSeiten = (TreeView)NcEnvironment.Konfiguration.Controls["tvSeiten"];
+            lSeiten.SelectedNode = lSeiten.Nodes["Programm"].Nodes["Loggingberichte"];
+            return (NcLoggingKonfiguratorView)lSeiten.SelectedNode.Tag;
         }
 
         private static void LevelWaehlen(NcLoggingKonfiguratorView pSeite, NeLoggingLevel pLevel)
@@ -32,10 +41,9 @@ namespace GalmeVio.Tests
         [Fact]
         public void BerichtAnlegenAendernLoeschenUndEintraegeAktiverLevelPerEmail()
         {
-            NcTestUmgebung.Starten();
+            NcLoggingKonfiguratorView lSeite = Seite();
             using (NcTestSmtpServer lServer = new NcTestSmtpServer())
             {
-                NcLoggingKonfiguratorView lSeite = Seite();
                 lSeite.txtName.Text = "Admin";
                 lSeite.txtAbsender.Text = "galmevio@test.example";
                 lSeite.txtEmpfaenger.Text = "admin@test.example";
@@ -64,6 +72,7 @@ namespace GalmeVio.Tests
                 Assert.Empty(new NcLogginglKonfiguratorModel().LoggingBerichte);
                 Assert.Null(lServer.NaechsteMail(1000));
             }
+            lSeite.FindForm().Dispose();
         }
 
         [Fact]

@@ -51,6 +51,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.Proxy = new NcPropProxy();
             NcEnvironment.Konfiguration = new NcKonfiguration();
             NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(lLog.LoggingBerichte.Einstellung);
 
             NcEnvironment.AppManager = new NcAppManager();
             NcAppManagerApp.RegisterApp();

@@ -2,8 +2,7 @@
  * Die Loggingberichte des Programms (E-Mail-Berichte über Logeinträge): ihre Liste und die Seite,
  * auf der der Benutzer sie in der Konfiguration anlegt, ändert und löscht.
  */
-using System;
-using System.Windows.Forms;
+using GalmeVio.Filter;
 
 namespace GalmeVio.Common.Framework.Konfiguratoren
 {
@@ -15,6 +14,6 @@ namespace GalmeVio.Common.Framework.Konfiguratoren
         /// <summary>
         /// Die Einstellungsseite der Loggingberichte für die Konfiguration.
         /// </summary>
-        Control View { get; }
+        NiFilterItemEinstellung Einstellung { get; }
     }
 }

@@ -3,8 +3,8 @@
  * den Einstellungen lädt) und die View an, leitet die drei Ereignisse der View an das Model und
  * zeigt nach jeder Änderung die Liste neu.
  */
-using System.Windows.Forms;
 using GalmeVio.Common.Framework.Konfiguratoren;
+using GalmeVio.Filter;
 
 namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
 {
@@ -32,7 +32,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
         #endregion
 
         #region Eigenschaften
-        public Control View
+        public NiFilterItemEinstellung Einstellung
         {
             get { return mView; }
         }

@@ -1,13 +1,16 @@
 /*
- * Die Einstellungsseite der Loggingberichte: links die Liste der Berichte, rechts Name, Absender,
- * Empfänger und die aktiven Log-Level des gewählten Berichts. Die Schaltflächen lösen die
- * Ereignisse für Anlegen, Ändern und Löschen aus; eine abgelehnte Änderung (z. B. ein doppelter
- * Name) wird gemeldet, und der dafür angelegte Bericht hört wieder auf, Einträge zu versenden.
+ * Die Einstellungsseite der Loggingberichte (Seite "Loggingberichte" unter "Programm" in der
+ * Konfiguration): links die Liste der Berichte, rechts Name, Absender, Empfänger und die aktiven
+ * Log-Level des gewählten Berichts. Die Schaltflächen lösen die Ereignisse für Anlegen, Ändern und
+ * Löschen aus, die sofort gespeichert werden; es bleibt also nichts zu speichern oder abzufragen.
+ * Eine abgelehnte Änderung (z. B. ein doppelter Name) wird gemeldet, und der dafür angelegte
+ * Bericht hört wieder auf, Einträge zu versenden.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using GalmeVio.Filter;
 using GalmeVio.Framework.Diagnose;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.General.Exceptions;
@@ -18,7 +21,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
     /// <summary>
     /// Einstellungsseite der Loggingberichte.
     /// </summary>
-    public class NcLoggingKonfiguratorView : NcUserControl
+    public class NcLoggingKonfiguratorView : NcUserControl, NiFilterItemEinstellung
     {
         #region Ereignisse
         internal delegate void NdLoggingBericht(NiLoggingBericht pLoggingBericht);
@@ -42,6 +45,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
         public NcLoggingKonfiguratorView()
         {
             Name = "Loggingberichte";
+            FilterKategorie = "Programm";
             Controls.Add(lstBerichte);
             txtName = Feld("Name:", 10);
             txtAbsender = Feld("Absender:", 38);
@@ -55,6 +59,19 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
             btnLoeschen = Schaltflaeche("Löschen", 500, () => Ausloesen(LoggingBerichtLoeschenEvent, lstBerichte.SelectedItem as NiLoggingBericht));
             lstBerichte.SelectedIndexChanged += (s, e) => BerichtAnzeigen(lstBerichte.SelectedItem as NiLoggingBericht);
         }
+        #endregion
+
+        #region NiFilterItemEinstellung
+        public NiFilterItem ImportFilter { get; set; }
+        public String FilterKategorie { get; set; }
+        public String Beschreibung { get; set; }
+        public NeEinstellungenStatus? Status { get { return null; } }
+        public Boolean ButtonLeisteAnzeigen { get; set; }
+        public EventHandler TextChangedEventHandler { get { return delegate { }; } }
+        public void EinstellungenSpeichern() { }
+        public void StatusErmitteln() { }
+        public void OnControlAngezeigt() { }
+        public Boolean BeforeControlVerlassen(Boolean pSpeichernAbfragen) { return true; }
         #endregion
 
         #region Methoden
