@@ -68,7 +68,9 @@ namespace GalmeVio.Tests
             NcHauptfenster lFenster = NcTestUmgebung.Starten();
             lFenster.Show();
 
-            System.Threading.Tasks.Task.Run(() => NcEnvironment.Log.Warn(false, "aus dem Hintergrund")).Wait();
+            System.Threading.Thread lThread = new System.Threading.Thread(() => NcEnvironment.Log.Warn(false, "aus dem Hintergrund"));
+            lThread.Start();
+            lThread.Join();
             Application.DoEvents();
 
             Assert.Equal(new[] { "Warnung: aus dem Hintergrund" }, Anzeige(lFenster));
