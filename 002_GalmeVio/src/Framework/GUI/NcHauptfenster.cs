@@ -3,6 +3,7 @@
  * (links), Mitte, Werbung (rechts), Logging und Statusleiste (unten), hat eine Statusanzeige und
  * trägt das Hauptmenü NcTabMenue.
  */
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GalmeVio.Common.Framework.GUI;
@@ -23,10 +24,11 @@ namespace GalmeVio.Framework.GUI
             Size = new Size(1200, 800);
             StartPosition = FormStartPosition.CenterScreen;
 
-            // Reihenfolge: die Mitte zuerst, damit sie den Raum füllt, den die anderen lassen.
-            Mitte = Bereich(DockStyle.Fill, 0);
+            // Reihenfolge: das Hauptmenü zuerst, damit es den Raum füllt, den die anderen lassen; seine
+            // Seiten nehmen die Ansichten der Vorgänge auf. Die Mitte erscheint erst mit Inhalt.
+            Hauptmenue = Bereich(DockStyle.Fill, 0);
+            Mitte = Bereich(DockStyle.Right, 0);
             Werbung = Bereich(DockStyle.Right, 0);
-            Hauptmenue = Bereich(DockStyle.Left, 230);
             Logging = Bereich(DockStyle.Bottom, 140);
             StatusLeiste = Bereich(DockStyle.Bottom, 0);
             Toolbar = Bereich(DockStyle.Top, 0);
@@ -70,7 +72,23 @@ namespace GalmeVio.Framework.GUI
         {
             Panel lPanel = new Panel { Dock = pDock, Width = pGroesse, Height = pGroesse, Visible = pDock == DockStyle.Fill || pGroesse > 0 };
             Controls.Add(lPanel);
-            return new NcDesignBereich(lPanel);
+            NcDesignBereich lBereich = new NcDesignBereich(lPanel);
+            if (!lPanel.Visible)
+                lBereich.InhaltGeandertEvent += () => BereichEinblenden(lPanel);
+            return lBereich;
+        }
+
+        /// <summary>
+        /// Blendet einen Bereich ohne eigene Größe ein, sobald er Inhalt hat, und aus, wenn er leer ist.
+        /// </summary>
+        private static void BereichEinblenden(Panel pPanel)
+        {
+            pPanel.Visible = pPanel.Controls.Count > 0;
+            if (pPanel.Visible && pPanel.Dock != DockStyle.Fill)
+            {
+                pPanel.Width = Math.Max(pPanel.Width, 400);
+                pPanel.Height = Math.Max(pPanel.Height, 24);
+            }
         }
         #endregion
     }

@@ -15,13 +15,31 @@ namespace GalmeVio.Framework.GUI.Design
         public NcDesignBereich(Panel pPanel)
             : base(pPanel)
         {
-            Groups = new NcDesignGruppen(pPanel);
-            Tabs = new NcDesignReiterSammlung(pPanel);
-            Properties = new NcDesignEigenschaften(pPanel);
+            NcDesignGruppen lGruppen = new NcDesignGruppen(pPanel);
+            NcDesignReiterSammlung lReiter = new NcDesignReiterSammlung(pPanel);
+            NcDesignEigenschaften lEigenschaften = new NcDesignEigenschaften(pPanel);
+            Groups = lGruppen;
+            Tabs = lReiter;
+            Properties = lEigenschaften;
+            lGruppen.ControlsGeandertEvent += InhaltGeandert;
+            lReiter.ControlsGeandertEvent += InhaltGeandert;
+            lEigenschaften.ControlsGeandertEvent += InhaltGeandert;
+            ControlsGeandertEvent += InhaltGeandert;
             pPanel.VisibleChanged += (s, e) => { if (VisibilityChangedEvent != null) VisibilityChangedEvent(this); };
         }
 
         public event NdVisibilityChanged VisibilityChangedEvent;
+
+        /// <summary>
+        /// Wird ausgelöst, wenn sich der Inhalt des Bereichs oder einer seiner Sammlungen geändert hat.
+        /// </summary>
+        public event NdControlsGeandert InhaltGeandertEvent;
+
+        private void InhaltGeandert()
+        {
+            if (InhaltGeandertEvent != null)
+                InhaltGeandertEvent();
+        }
 
         public NiGroupControl Groups { get; private set; }
 
