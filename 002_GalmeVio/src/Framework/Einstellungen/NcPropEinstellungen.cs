@@ -1,6 +1,6 @@
 /*
- * Die programmweiten Einstellungen: Verbindungs-Timeout, Währungskurse, die Platzierung der
- * Reiter im Hauptmenü und die Adresse des Hilfeservers.
+ * Die programmweiten Einstellungen: Verbindungs-Timeout, Währungskurse (mit der Adresse des
+ * Währungs-Webservice), die Platzierung der Reiter im Hauptmenü und die Adresse des Hilfeservers.
  */
 using System.Collections.Generic;
 using GalmeVio.Common.Enumerations;
@@ -63,6 +63,16 @@ namespace GalmeVio.Framework.Einstellungen
         {
             get { return this.EigenschaftLaden<string>(NcHilfe.mHILFE_URL, () => HilfeURL); }
             set { this.EigenschaftGeandert(() => HilfeURL, value); }
+        }
+
+        /// <summary>
+        /// Adresse des Währungs-Webservice (tagesaktuelle Kurse).
+        /// </summary>
+        [NaEinstellung(NaEinstellung.NeEinstellungsTyp.Lokal)]
+        public string WaehrungsWebserviceAdresse
+        {
+            get { return this.EigenschaftLaden<string>("http://www.currencyserver.de/webservice/CurrencyServerWebService.asmx", () => WaehrungsWebserviceAdresse); }
+            set { this.EigenschaftGeandert(() => WaehrungsWebserviceAdresse, value); }
         }
     }
 }

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GalmeVio.Framework.Filter.Export;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.Uebersetzungswerkzeug;
 using GalmeVio.Filter;
 
 namespace GalmeVio.Framework.Einstellungen

@@ -13,14 +13,10 @@ using System.Windows.Forms;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Filter.Export;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.GUI.Steuerelemente.Dialoge;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.Modul;
 using GalmeVio.Framework.General.Exceptions;
 using System.Globalization;
-using GalmeVio.Framework.General.Factories;
-using PostSharp.Laos;
 using GalmeVio.Filter;
 using GalmeVio.Framework.GUI.Steuerelemente.ValidierungsItems;
 

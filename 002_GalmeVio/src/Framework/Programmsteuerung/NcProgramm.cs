@@ -48,6 +48,8 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.Proxy = new NcPropProxy();
             NcEnvironment.Konfiguration = new NcKonfiguration();
             NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcVerbindungsEinstellungen { FilterKategorie = "Programm", Name = "Verbindung" });
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcWaehrungsEinstellungen { FilterKategorie = "Programm", Name = "Währungen" });
 
             return lHauptfenster;
         }

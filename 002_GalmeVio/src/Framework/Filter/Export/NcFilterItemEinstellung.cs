@@ -14,7 +14,6 @@ using GalmeVio.Framework.Filter.Import;
 using GalmeVio.Framework.GUI.Steuerelemente;
 using GalmeVio.Framework.Uebersetzungen;
 using GalmeVio.Common.Enumerations;
-using GalmeVio.Framework.AspectOriented.Anmerkungen;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Vorgaenge;

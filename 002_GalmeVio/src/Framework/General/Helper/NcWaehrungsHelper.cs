@@ -85,7 +85,7 @@ namespace GalmeVio.Framework.General.Helper
 
             try
             {
-                EndpointAddress addr = new EndpointAddress("http://www.currencyserver.de/webservice/CurrencyServerWebService.asmx");
+                EndpointAddress addr = new EndpointAddress(propEinstellungen.WaehrungsWebserviceAdresse);
 
                 // Send and receive timeouts come from the program setting VerbindungsTimeOut,
                 // taken as seconds.
