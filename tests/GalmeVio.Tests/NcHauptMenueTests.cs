@@ -18,7 +18,7 @@ namespace GalmeVio.Tests
 {
     public class NcHauptMenueTests
     {
-        private class NcTestVorgang : NiVorgang
+        internal class NcTestVorgang : NiVorgang
         {
             private String mBezeichnung;
             public event NdBezeichnungGeandert BezeichnungGeandertEvent;

@@ -63,8 +63,8 @@ namespace GalmeVio.Framework.Uebersetzungen
         public const String ID_172 = "Das Dokument mit dem Muster '{0}' konnte nicht in das Verzeichnis '{1}' geschrieben werden: {2}";
         public const String ID_173 = "Das Dokument mit dem Muster '{0}' konnte nicht in das FTP-Verzeichnis '{1}' geschrieben werden: {2}";
         public const String ID_174 = "Das Dokument mit dem Muster '{0}' konnte nicht in das WebDAV-Verzeichnis '{1}' geschrieben werden: {2}";
-        public const String ID_175 = "Das Dokument '{0}' konnte nicht quittiert werden: {1}";
-        public const String ID_176 = "Das fehlerhafte Dokument '{0}' konnte nicht verschoben werden: {1}";
+        public const String ID_175 = "Das fehlerhafte Dokument '{0}' konnte nicht verschoben werden: {1}";
+        public const String ID_176 = "Das Dokument '{0}' konnte nicht quittiert werden: {1}";
         public const String ID_177 = "Es wurde kein Zielverzeichnis angegeben.";
         public const String ID_178 = "Es wurde kein Quellverzeichnis angegeben.";
         public const String ID_179 = "Es wurde kein Dateiname angegeben.";

@@ -61,7 +61,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 				if (value != null)
 				{
 					foreach (object lWert in Enum.GetValues(value))
-						Items.Add(lWert);
+						if (!Items.Contains(lWert)) Items.Add(lWert);
 				}
 			}
 		}

@@ -15,14 +15,10 @@ using System.Data.SqlTypes;
 using System.IO;
 using System.Linq;
 using System.Text;
-using GalmeVio.Common.Aspekte;
 using GalmeVio.Common.Kommunikation;
-using GalmeVio.Common.Protokollierung;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.General.Kommunikation;
 using GalmeVio.Framework.General.Vorgaenge;
-using GalmeVio.Framework.Interface.DatenBasisObjekte;
-using GalmeVio.Framework.Interface.Modul;
 using GalmeVio.Framework.Interface.XMLConnector;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Framework.General;
@@ -206,6 +202,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                         {
                             // Trigger names are listed with the document pattern plus the ending,
                             // e.g. *.xml.trg, in the same way as for local files.
+                            lFTP.VerzeichnisWechseln(DateiControllerKonfiguration.FTPVerzeichnis);
                             List<String> lTriggerDateiNamen = lFTP.DateienAuflisten(string.Format("{0}{1}", DateiControllerKonfiguration.DateiNamenMuster, DateiControllerKonfiguration.TriggerDateiNamenEndung));
                             lDateinamenErgebnisliste = new List<String>();
 
@@ -857,16 +854,19 @@ namespace GalmeVio.Framework.Interface.DateiConnector
 
                 case NeDateiVerbindungsArten.FTP:
                     #region VApp3-Datei löschen
-                    // DokumentAufFTPLoeschen does not connect; it uses lFTP in the state the error
-                    // branch above left it in.
+                    // DokumentAufFTPLoeschen does not connect; lFTP is connected here unless the
+                    // FTP error branch above left it connected.
+                    if (lFehlerVerzeichnisVerbindungsart != NeDateiVerbindungsArten.FTP) lFTP.Verbinden(DateiControllerKonfiguration.FTPServer, DateiControllerKonfiguration.FTPBenutzer, DateiControllerKonfiguration.FTPPasswort);
                     DokumentAufFTPLoeschen(lDokument.DateiName, lDokument.DateiConnectorModel.DateiControllerKonfiguration.FTPVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lFTP);
+                    lFTP.VerbindungBeenden();
                     #endregion VApp3-Datei löschen
                     break;
                 default:
                     throw new NexException(mVorgang, String.Format(Texte.ID_171, lDokument.DateiConnectorModel.DateiControllerKonfiguration.DateiVerbindungsArt));
 
                 case NeDateiVerbindungsArten.WebDAV:
-                    // For a WebDAV source nothing further is deleted here.
+                    // For a WebDAV source the original is deleted on the server.
+                    DokumentAufWebDAVServerLoeschen(lDokument.DateiName, lDokument.DateiConnectorModel.DateiControllerKonfiguration.WebDAVVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, new NcWebDAV(DateiControllerKonfiguration.WebDAVBenutzer, DateiControllerKonfiguration.WebDAVPasswort), lDokument);
                     return;
             }
             return;
@@ -993,9 +993,8 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                                 throw new NexXMLException(mVorgang, String.Format(Texte.ID_176, pDokument.DateiName, e.Message), e);
                             }
 
-                            // The address becomes the full file URL, e.g. backup URL + / +
-                            // a-yyyyMMddHHmmss.xml, and the document is uploaded under it.
-                            lSicherungsVerzeichnisAdresse =  NcFile.URLCombine(string.Format("{0}/", lSicherungsVerzeichnisAdresse) , Path.GetFileName(lDokumentenPfad));
+                            // Document and trigger are uploaded into the backup directory under
+                            // their timestamped names, e.g. a-yyyyMMddHHmmss.xml.
 
                             lWebDAV.UploadDatei(lSicherungsVerzeichnisAdresse, lDokumentenPfad);
                             if (lTriggerDateienVerwenden)
