@@ -4,6 +4,8 @@
  */
 using System;
 using System.Windows.Forms;
+using GalmeVio.Framework.Diagnose.Logging;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -32,10 +34,20 @@ namespace GalmeVio.Framework.Programmsteuerung
         {
             NcEnvironment.ProgrammEinstellungen = new NcPropEinstellungen();
             NcEnvironment.Rechteverwaltung = new NcRechteverwaltung();
+            NcLogger lLog = new NcLogger();
+            NcEnvironment.Log = lLog;
+            lLog.Initialisieren();
+            NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
             NcEnvironment.HauptMenue = lHauptfenster.TabMenue;
+            lHauptfenster.Menueleiste.Control = new NcMenueleiste();
+            lHauptfenster.Logging.Control = new NcLoggingAnzeige();
+
+            NcEnvironment.Proxy = new NcPropProxy();
+            NcEnvironment.Konfiguration = new NcKonfiguration();
+            NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
 
             return lHauptfenster;
         }
