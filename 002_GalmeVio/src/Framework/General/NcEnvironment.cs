@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -35,6 +36,11 @@ namespace GalmeVio.Framework.General
         public static NiHilfe Hilfe { get; internal set; }
 
         /// <summary>
+        /// Das Logging des Programms.
+        /// </summary>
+        public static NiLogger Log { get; internal set; }
+
+        /// <summary>
         /// Die Rechteverwaltung.
         /// </summary>
         public static NcRechteverwaltung Rechteverwaltung { get; internal set; }
@@ -43,6 +49,16 @@ namespace GalmeVio.Framework.General
         /// Die programmweiten Einstellungen.
         /// </summary>
         public static NcPropEinstellungen ProgrammEinstellungen { get; internal set; }
+
+        /// <summary>
+        /// Die Seite Konfiguration des Hauptmenüs; EinstellungHinzufuegen nimmt weitere Einstellungsseiten auf.
+        /// </summary>
+        public static NcKonfiguration Konfiguration { get; internal set; }
+
+        /// <summary>
+        /// Die Proxy-Einstellungen für HTTP-Verbindungen.
+        /// </summary>
+        public static NcPropProxy Proxy { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.
