@@ -5,6 +5,7 @@
 using System;
 using System.Windows.Forms;
 using GalmeVio.Framework.Diagnose.Logging;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
@@ -36,6 +37,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcLogger lLog = new NcLogger();
             NcEnvironment.Log = lLog;
             lLog.Initialisieren();
+            NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
@@ -46,6 +48,8 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.Proxy = new NcPropProxy();
             NcEnvironment.Konfiguration = new NcKonfiguration();
             NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcVerbindungsEinstellungen { FilterKategorie = "Programm", Name = "Verbindung" });
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcWaehrungsEinstellungen { FilterKategorie = "Programm", Name = "Währungen" });
 
             return lHauptfenster;
         }
