@@ -20,5 +20,16 @@ namespace GalmeVio.Common.Framework.GUI
         /// Schließt die Statusanzeige.
         /// </summary>
         void Schliessen();
+
+        /// <summary>
+        /// Ob die Statusanzeige offen ist.
+        /// </summary>
+        Boolean Offen { get; }
+
+        /// <summary>
+        /// Wird beim Klick auf Abbrechen aufgerufen; ohne sie zeigt die Statusanzeige keinen
+        /// Abbrechen-Knopf.
+        /// </summary>
+        Action Abbrechen { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Die Statusanzeige des Hauptfensters: ein kleines Fenster über dem Hauptfenster mit Titel und
- * Text, solange ein Vorgang arbeitet. Anzeigen und Schliessen dürfen aus jedem Thread kommen.
+ * Text (und einem Abbrechen-Knopf, wenn Abbrechen gesetzt ist), solange ein Vorgang arbeitet.
+ * Anzeigen und Schliessen dürfen aus jedem Thread kommen.
  */
 using System;
 using System.Drawing;
@@ -34,6 +35,11 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
         {
             get { return mFenster != null; }
         }
+
+        /// <summary>
+        /// Wird beim Klick auf Abbrechen aufgerufen; ohne sie bleibt der Knopf verborgen.
+        /// </summary>
+        public Action Abbrechen { get; set; }
         #endregion
 
         #region Methoden
@@ -43,12 +49,16 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
             {
                 if (mFenster == null)
                 {
-                    mFenster = new NcForm { FormBorderStyle = FormBorderStyle.FixedToolWindow, StartPosition = FormStartPosition.CenterParent, Size = new Size(360, 110), ShowInTaskbar = false, ControlBox = false };
+                    mFenster = new NcForm { FormBorderStyle = FormBorderStyle.FixedToolWindow, StartPosition = FormStartPosition.CenterParent, Size = new Size(360, 130), ShowInTaskbar = false, ControlBox = false };
                     mFenster.Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+                    Button lAbbrechen = new Button { Dock = DockStyle.Bottom, Text = "Abbrechen" };
+                    lAbbrechen.Click += (s, e) => { if (Abbrechen != null) Abbrechen(); };
+                    mFenster.Controls.Add(lAbbrechen);
                     mFenster.Show(mBesitzer);
                 }
                 mFenster.Text = pTitel;
                 mFenster.Controls[0].Text = pText;
+                mFenster.Controls[1].Visible = Abbrechen != null;
             });
         }
 
