@@ -9,8 +9,12 @@ using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General.RechteVerwaltung;
+using GalmeVio.Framework.General.ThreadPool;
+using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.GUI.Design;
 using GalmeVio.Framework.GUI.Steuerelemente;
+using GalmeVio.Interface;
+using Framework.General;
 
 namespace GalmeVio.Framework.General
 {
@@ -49,6 +53,21 @@ namespace GalmeVio.Framework.General
         /// Die programmweiten Einstellungen.
         /// </summary>
         public static NcPropEinstellungen ProgrammEinstellungen { get; internal set; }
+
+        /// <summary>
+        /// Der ThreadPool, in dem die Filter ihre Aufgaben einreihen.
+        /// </summary>
+        public static NcThreadPool ThreadPool { get; internal set; }
+
+        /// <summary>
+        /// Die gespeicherten Vorgänge.
+        /// </summary>
+        public static NcVorgaenge Vorgaenge { get; internal set; }
+
+        /// <summary>
+        /// Die InterfaceItems der geladenen Interface-Module.
+        /// </summary>
+        public static NcEventList<NiInterfaceItem> InterfaceItems { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.

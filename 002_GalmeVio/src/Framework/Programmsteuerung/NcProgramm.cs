@@ -8,7 +8,11 @@ using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
+using GalmeVio.Framework.General.ThreadPool;
+using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.GUI;
+using GalmeVio.Interface;
+using Framework.General;
 
 namespace GalmeVio.Framework.Programmsteuerung
 {
@@ -36,6 +40,9 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcLogger lLog = new NcLogger();
             NcEnvironment.Log = lLog;
             lLog.Initialisieren();
+            NcEnvironment.ThreadPool = new NcThreadPool();
+            NcEnvironment.Vorgaenge = new NcVorgaenge();
+            NcEnvironment.InterfaceItems = new NcEventList<NiInterfaceItem>();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
