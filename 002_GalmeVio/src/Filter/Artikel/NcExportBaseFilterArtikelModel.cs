@@ -11,17 +11,10 @@ using System.Collections.Generic;
 using System.Threading;
 using GalmeVio.Filter.Export;
 using GalmeVio.Framework.Filter.Export;
-using GalmeVio.Framework.Vorgaenge;
-using GalmeVio.Framework.Vorgaenge.VorgangsArt;
-using GalmeVio.Filter.Export.ExportArtikel;
-using GalmeVio.Framework.Filter.Suche;
 using GalmeVio.Framework.General.Attribute;
 using GalmeVio.Common.TOs;
 using GalmeVio.Framework.General.Vorgaenge;
-using GalmeVio.Framework.Exceptions;
 using GalmeVio.Framework.Filter;
-using GalmeVio.Common.Delegate;
-using GalmeVio.Framework.Filssystem;
 
 namespace GalmeVio.Filter.Artikel
 {

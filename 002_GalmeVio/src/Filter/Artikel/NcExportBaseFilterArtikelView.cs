@@ -14,17 +14,14 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using GalmeVio.Common.Enumeratoren;
 using GalmeVio.Common.TOs;
 using GalmeVio.Filter.Export;
 using GalmeVio.Framework.Filter.Export;
 using GalmeVio.Framework.General;
-using GalmeVio.Framework.General.Funktionen;
 using GalmeVio.Framework.GUI.Steuerelemente;
 using GalmeVio.Framework.Uebersetzungen;
 
 using C = LidorSystems.IntegralUI.Containers;
-using Li = LidorSystems.IntegralUI.Common;
 #endregion
 
 namespace GalmeVio.Filter.Artikel

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TOs;
 using GalmeVio.Interface;
-using GalmeVio.Filter.ExceptionManagement;
 using GalmeVio.Filter.Import;
 using GalmeVio.Framework.Filter.ItemGroup;
 using GalmeVio.Framework.Filter.Export.Wizard;
@@ -26,9 +25,7 @@ using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.General.ThreadPool;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.Filter.Import.Wizard;
 using GalmeVio.Framework.GUI.WizardNeu;
-using GalmeVio.Filter.Import.Mapping;
 using GalmeVio.Framework.Filter.Export;
 
 namespace GalmeVio.Filter.Export
@@ -59,7 +56,7 @@ namespace GalmeVio.Filter.Export
         private NiImportFilterItem mImportFilterItem;
         private NiVorgang mVorgang;
         /// <summary>
-        /// Thread-based run; it is aborted on cancel only while in ThreadState.Running.
+        /// Thread-based run; it is aborted on cancel while it is alive.
         /// </summary>
         private Thread mVorgangAlt;
         /// <summary>
@@ -174,7 +171,7 @@ namespace GalmeVio.Filter.Export
         /// <summary>
         /// Legt die Art des  Exports fest
         /// </summary>
-        public NeVorgangsArten VorgangsArt { get; private set; }
+        public NeVorgangsArten VorgangsArt { get => mVorgang.VorgangsArt; }
 
         public static NiTaskGroup ManuelleFilterTaskGroup
         {
@@ -306,7 +303,7 @@ namespace GalmeVio.Filter.Export
         /// </summary>
         private void VorgangAbbrechen()
         {
-            if (mVorgangAlt != null && mVorgangAlt.ThreadState == ThreadState.Running)
+            if (mVorgangAlt != null && mVorgangAlt.IsAlive)
             {
                 mVorgangAlt.Abort();
                 mView.StatusAnzeigeBeenden();

@@ -5,7 +5,7 @@ using System;
 
 namespace GalmeVio.Filter.Kunden.ExportUpdate
 {
-    public interface NiKundenExportUpdateFilter : NiFilterItem
+    public partial interface NiKundenExportUpdateFilter : NiFilterItem
     {
         /// <summary>
         /// Der Name des Filters.

@@ -4,14 +4,10 @@
  * bringing them to the front of the button panel.
  */
 #region Using Directives
-using GalmeVio.Common.Enumeratoren;
 using GalmeVio.Common.TOs;
 using System.Windows.Forms;
 using GalmeVio.Filter.Artikel;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.TechnischeKonfiguration.Datenbank.Schnittstelle.Artikel;
-using GalmeVio.Framework.TechnischeKonfiguration.Datenbank;
-using GalmeVio.Framework.GUI.Fenster;
 #endregion
 
 namespace GalmeVio.Filter.Artikel.Export

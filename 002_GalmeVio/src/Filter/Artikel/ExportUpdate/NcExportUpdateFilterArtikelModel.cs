@@ -1,9 +1,7 @@
 using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.Filter;
 using GalmeVio.Common.TOs;
-using GalmeVio.Framework.Filter.TOs.TKSelektor;
 using GalmeVio.Framework.General.Attribute;
-using GalmeVio.Framework.Filter.Suche;
 
 namespace GalmeVio.Filter.Artikel.ExportUpdate
 {

@@ -9,15 +9,11 @@ using System.Windows.Forms;
 
 using GalmeVio.Framework.GUI.Steuerelemente;
 using GalmeVio.Framework.General;
-using GalmeVio.Framework.General.Funktionen;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.GUI.Fenster;
 
 #region Neu
 using GalmeVio.Filter.Artikel;
 using GalmeVio.Common.TOs;
-using GalmeVio.Common.Enumeratoren;
-using GalmeVio.Framework.TechnischeKonfiguration.Datenbank.Schnittstelle.Artikel; 
 #endregion
 
 #endregion

@@ -15,24 +15,14 @@ using System.Windows.Forms;
 using GalmeVio.Filter.Export;
 using GalmeVio.Framework.Filter.Export;
 using GalmeVio.Framework.Filter.TOs;
-using GalmeVio.Framework.Filter.Export.Schnittstelle;
-using GalmeVio.Framework.General.Verschluesselung;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Common.TOs;
 using GalmeVio.Common.TKs;
-using GalmeVio.Framework.Exceptions;
 using System.Collections.Concurrent;
-using GalmeVio.Framework.General.Extensions;
 using System.Drawing;
-using GalmeVio.Framework.General.Datenbank.Extensions;
 using GalmeVio.Framework.Filter.Import;
 using GalmeVio.Common.Enumerations;
-using GalmeVio.Framework.General.Datenbank;
-using GalmeVio.Framework.Filter.Verarbeitung;
-using GalmeVio.Framework.Filter.TOs.TKSelektor;
-using GalmeVio.Filter.Export.Protokolle;
-using GalmeVio.Common.Datentypen;
 
 namespace GalmeVio.Filter.Kunden.Export
 {
@@ -45,11 +35,7 @@ namespace GalmeVio.Filter.Kunden.Export
     using GalmeVio.Framework;
     using GalmeVio.Framework.Filter.Export;
     using GalmeVio.Framework.General;
-    using GalmeVio.Framework.General.Extensions;
-    using GalmeVio.Framework.Vorgaenge;
-    using GalmeVio.Framework.Vorgaenge.VorgangsArt;
     using Common.TOs;
-    using GalmeVio.Framework.ErweiterteBenutzerschnittstelle.Edit;
 
     /// <summary>
     /// Panels, grids, TKSelektor and Model come from NcExportFilterDatenAuswahlView;

@@ -4,7 +4,6 @@
  */
 using GalmeVio.Interface;
 using GalmeVio.Common.Enumerations;
-using GalmeVio.Filter.Import.Wizard;
 using GalmeVio.Common.TOs;
 using GalmeVio.Framework.Filter.Export;
 using GalmeVio.Framework.Filter.ItemGroup;
@@ -14,7 +13,7 @@ namespace GalmeVio.Filter.Kunden.ExportUpdate
     /// <summary>
     /// Interface für den Export/Update von Kunden.
     /// </summary>
-    public interface NiKundenExportUpdateFilter
+    public partial interface NiKundenExportUpdateFilter
     {
         #region Methoden
 

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System;
 using LidorSystems.IntegralUI.Containers;
-using LidorSystems.IntegralUI.Grids;
 using GalmeVio.Framework;
 using GalmeVio.Framework.GUI.Steuerelemente;
 namespace GalmeVio.Framework.Filter.Export

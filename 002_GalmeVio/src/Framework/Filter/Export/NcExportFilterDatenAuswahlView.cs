@@ -11,14 +11,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GalmeVio.Common.General;
 using GalmeVio.Common.TOs;
 using GalmeVio.Framework;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.Workflow;
-using LidorSystems.IntegralUI.Containers.EventArg;
 using GalmeVio.Framework.General.Exceptions;
-using GalmeVio.Framework.TransferKatalog.DomainObjects;
 using GalmeVio.Filter.Export;
 using GalmeVio.Filter;
 

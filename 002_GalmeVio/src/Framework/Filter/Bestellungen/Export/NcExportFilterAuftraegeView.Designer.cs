@@ -1,15 +1,9 @@
 using System.Windows.Forms;
 using GalmeVio.Filter.Bestellungen;
 using GalmeVio.Framework.Filter.Automatisierung;
-using GalmeVio.Framework.Filter.Bestellungen.Filtering;
-using GalmeVio.Framework.GUI.EmbeddedHelp;
-using GalmeVio.Framework.GUI.Formen;
 using GalmeVio.Framework.GUI.Steuerelemente;
-using GalmeVio.Framework.General.GUI;
-using GalmeVio.Framework.GUI.MainWindow;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.Uebersetzungen;
-using Theme = GalmeVio.Framework.General.GUI.Theme;
 
 namespace GalmeVio.Framework.Filter.Bestellungen.Export
 {

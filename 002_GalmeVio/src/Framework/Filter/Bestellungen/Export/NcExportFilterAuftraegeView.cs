@@ -4,7 +4,6 @@
  * resources on top of the base layout.
  */
 using System.Windows.Forms;
-using GalmeVio.Common.General.Patterns.MVCP;
 using GalmeVio.Filter.Bestellungen;
 using GalmeVio.Framework.Filter.Export;
 

@@ -1,7 +1,8 @@
 /*
  * Serves as the base controller for booking exports. In manual mode it wires the view's fetch,
  * transfer, assign and unassign events to this controller and its model; in automated mode it
- * wires nothing. Fetching runs the model on a new thread kept in VorgangAlt and forwards the
+ * transfers what the model fetched, and AutomatisieungStarten starts such a run. Each run ends
+ * with VorgangBeendet. Fetching runs the model on a new thread kept in VorgangAlt and forwards the
  * import filter's progress messages. Transferring queues a task on the automated or manual task
  * group, imports the bookings through the import filter and passes the result to the
  * ImportierteBuchungenWeiterverarbeiten hook. Import errors are logged rather than rethrown, and
@@ -14,27 +15,24 @@ using GalmeVio.Filter.Export;
 using GalmeVio.Filter.Buchungen.Export;
 using System.Threading;
 using GalmeVio.Framework.GUI.WizardNeu;
-using GalmeVio.Framework.GUI.WizardNeu.WizardDetailSteuerelemente;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.Controllers;
-using GalmeVio.Filter.NetDokumente;
-using GalmeVio.Framework.Filter.Buchungen;
-using GalmeVio.Framework.Filter.Export.Artikel;
 using GalmeVio.Filter.Buchungen.Import;
 
-using GalmeVio.Framework.GUI.Streams;
-using GalmeVio.Framework.Filter.Artikel;
 using GalmeVio.Common.Enumerations;
-using GalmeVio.Framework.Datenbank;
 using GalmeVio.Filter.Artikel;
 using GalmeVio.Framework.General;
-using GalmeVio.Common;
 using GalmeVio.Framework.General.Exceptions;
+using GalmeVio.Framework.General.Vorgaenge;
 
 namespace GalmeVio.Framework.Filter.Export.Buchungen
 {
     public abstract class NcExportFilterBuchungenController : NcExportFilterController, NiBuchungenExportFilter
     {
+        /// <summary>
+        /// Ob während des letzten Abrufs eine Übertragung gestartet wurde, die dann das Ende meldet.
+        /// </summary>
+        private volatile bool mUebertragungGestartet;
+
         #region Konstruktor
 
         public NcExportFilterBuchungenController(NiVorgang pVorgang, bool pAutomatisiert)
@@ -64,6 +62,10 @@ namespace GalmeVio.Framework.Filter.Export.Buchungen
                 (View as NcExportFilterBuchungsZuordnungView).BuchungenZuordnenEvent += new NcExportFilterBuchungsZuordnungView.NdBuchungenZuordnen((Model as NcExportFilterBuchungenModel).BuchungenZuordnen);
                 (View as NcExportFilterBuchungsZuordnungView).BuchungenZuordnungAufhebenEvent += new NcExportFilterBuchungsZuordnungView.NdBuchungenZuordnungAufheben((Model as NcExportFilterBuchungenModel).BuchungenZuordnungAufheben);
             }
+            else
+            {
+                (Model as NcExportFilterBuchungenModel).BuchungenAbgerufenEvent += BuchungenUebertragen;
+            }
         }
 
 
@@ -71,15 +73,28 @@ namespace GalmeVio.Framework.Filter.Export.Buchungen
         {
             // The progress handler is attached only while the model fetches; detaching with a new
             // delegate works because delegates with the same target and method compare equal.
+            mUebertragungGestartet = false;
             VorgangAlt = new Thread(
                 delegate() 
                 {
                     ImportFilterItem.FortschrittsMeldung += new NdFortschrittsMeldung(StatusGeaendert);
+                    try
+                    {
                     (Model as NcExportFilterBuchungenModel).BuchungenAbrufen(pFilterwerte);
+                    }
+                    catch (System.Exception lException) when (!(lException is ThreadAbortException))
+                    {
+                        NcEnvironment.Log.Error(lException, Automatisiert, lException.Message);
+                    }
+                    finally
+                    {
                     ImportFilterItem.FortschrittsMeldung -= new NdFortschrittsMeldung(StatusGeaendert);
+                    if (!mUebertragungGestartet)
+                        VorgangBeendet();
                     // View can be null here, so the status display is ended only when one exists.
                     if( View != null )
                         View.StatusAnzeigeBeenden();
+                    }
                 });
             VorgangAlt.Start();
         }
@@ -87,6 +102,7 @@ namespace GalmeVio.Framework.Filter.Export.Buchungen
         protected void BuchungenUebertragen(List<NiToBuchung> pBuchungenTos)
         {
             General.ThreadPool.NiTaskGroup taskGroup = null;
+            mUebertragungGestartet = true;
             // The task group follows the controller's mode.
             if (Automatisiert)
                 taskGroup = AutomatischeFilterTaskGroup;
@@ -113,6 +129,7 @@ namespace GalmeVio.Framework.Filter.Export.Buchungen
                     finally
                     {
                         ImportFilterItem.FortschrittsMeldung -= new NdFortschrittsMeldung(StatusGeaendert);
+                        VorgangBeendet();
                         if (View != null)
                             View.StatusAnzeigeBeenden();
                     }
@@ -159,6 +176,15 @@ namespace GalmeVio.Framework.Filter.Export.Buchungen
         /// <param name="pImportierteBuchungen"></param>
         protected virtual void ImportierteBuchungenWeiterverarbeiten(IList<NiToBuchung> pImportierteBuchungen)
         {
+        }
+
+        /// <summary>
+        /// Ein automatisierter Lauf ruft die Buchungen mit leeren Filterwerten ab; das Model gibt
+        /// sie dann an BuchungenUebertragen.
+        /// </summary>
+        public override void AutomatisieungStarten()
+        {
+            BuchungenAbrufen(new Dictionary<string, string>());
         }
     }
 }

@@ -97,7 +97,7 @@ namespace GalmeVio.Framework.Filter.Import.Buchungen
             // Dates such as 03.05.2012 are removed first so their parts are not taken as numbers;
             // the year part accepts 1900 to 2099. Replace removes every occurrence of a matched
             // string from the working copy, not only the matched position.
-            string tag = @"([012][1-9])|(3[01])";
+            string tag = @"(0[1-9])|([12][0-9])|(3[01])";
             string monat = @"(0[1-9])|(1[0-2])";
             string jahr = @"((19[0-9])|(20[0-9]))[0-9]";
             string pattern = String.Format(@"({0})\.({1})\.({2})", tag, monat, jahr);
@@ -139,7 +139,7 @@ namespace GalmeVio.Framework.Filter.Import.Buchungen
 
             // The second pass allows hyphens, so the example above also adds 4711-22 as its own
             // candidate. Runs already found in the first pass are skipped.
-            theRegexIdentifikationsNr = new Regex(@"[0-9\-]+");
+            theRegexIdentifikationsNr = new Regex(@"[0-9]+(-[0-9]+)+");
             listOfMatchesIdentifikationsNr = theRegexIdentifikationsNr.Matches(text);
 
             foreach (Match m in listOfMatchesIdentifikationsNr)
