@@ -11,6 +11,7 @@ namespace GalmeVio.Common.TKs
     /// </summary>
     public interface NiTkBestellung : NiTk
     {
+        NeToMemberStatus AuftragsNr { get; set; }
         NeToMemberStatus Kunde { get; set; }
         NeToMemberStatus Lieferadresse { get; set; }
         NeToMemberStatus Rechnungsadresse { get; set; }

@@ -1,7 +1,8 @@
 /*
- * Vertrag einer Bestellung: Kunde, Liefer- und Rechnungsadresse, Positionen, Gutschriften und
- * Gebühren, dazu der Tk mit dem Status je Feld.
+ * Vertrag einer Bestellung: Auftrags-Nr., Kunde, Liefer- und Rechnungsadresse, Positionen,
+ * Gutschriften und Gebühren, dazu der Tk mit dem Status je Feld.
  */
+using System;
 using System.Collections.Generic;
 using GalmeVio.Common.TKs;
 
@@ -12,6 +13,7 @@ namespace GalmeVio.Common.TOs
     /// </summary>
     public interface NiToBestellung : NiTo
     {
+        String AuftragsNr { get; set; }
         NiToKunde Kunde { get; set; }
         NiToAdresse Lieferadresse { get; set; }
         NiToAdresse Rechnungsadresse { get; set; }

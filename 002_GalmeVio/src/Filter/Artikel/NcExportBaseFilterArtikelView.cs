@@ -147,7 +147,7 @@ namespace GalmeVio.Filter.Artikel
             this.DatenPanelAktiv = false;
             this.HelpID = "t_1722";
             this.Name = "NcExportBaseFilterArtikelView";
-            this.SubDatenGridAktiv = false;
+            this.SubDatenGridAktiv = true;
             this.scDataGridSplitter.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.scDataGridSplitter)).EndInit();
             this.scDataGridSplitter.ResumeLayout(false);

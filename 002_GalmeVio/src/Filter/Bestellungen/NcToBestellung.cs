@@ -1,7 +1,7 @@
 /*
- * Transferobjekt einer Bestellung: Kunde, Liefer- und Rechnungsadresse sowie die Listen der
- * Positionen, Gutschriften und Gebühren, die die Auftragsansicht in ihren Unter-Grids zeigt. Der
- * Konstruktor legt den eigenen NcTkBestellung in Tk an.
+ * Transferobjekt einer Bestellung: Auftrags-Nr., Kunde, Liefer- und Rechnungsadresse sowie die
+ * Listen der Positionen, Gutschriften und Gebühren, die die Auftragsansicht in ihren Unter-Grids
+ * zeigt. Der Konstruktor legt den eigenen NcTkBestellung in Tk an.
  */
 using System.Collections.Generic;
 using GalmeVio.Common.TKs;
@@ -18,6 +18,12 @@ namespace GalmeVio.Filter.Bestellungen
     public class NcToBestellung : NcTo, NiToBestellung
     {
         #region Eigenschaften
+
+        /// <summary>
+        /// Nummer des Auftrags
+        /// </summary>
+        [NaFeldInformation("Auftrags-Nr.", 0)]
+        public string AuftragsNr { get; set; }
 
         /// <summary>
         /// Kunde der Bestellung

@@ -15,6 +15,11 @@ namespace GalmeVio.Framework.Filter.TKs
         #region Eigenschaften
 
         /// <summary>
+        /// Status von AuftragsNr
+        /// </summary>
+        public NeToMemberStatus AuftragsNr { get; set; }
+
+        /// <summary>
         /// Status von Kunde
         /// </summary>
         public NeToMemberStatus Kunde { get; set; }
