@@ -49,6 +49,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.HauptMenue = lHauptfenster.TabMenue;
             lHauptfenster.Menueleiste.Control = new NcMenueleiste();
             lHauptfenster.Logging.Control = new NcLoggingAnzeige();
+            new NcInterfaceModule().Laden();
 
             return lHauptfenster;
         }
