@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TOs;
 using GalmeVio.Interface;
-using GalmeVio.Filter.ExceptionManagement;
 using GalmeVio.Filter.Import;
 using GalmeVio.Framework.Filter.ItemGroup;
 using GalmeVio.Framework.Filter.Export.Wizard;
@@ -26,9 +25,7 @@ using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.General.ThreadPool;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.Uebersetzungen;
-using GalmeVio.Framework.Filter.Import.Wizard;
 using GalmeVio.Framework.GUI.WizardNeu;
-using GalmeVio.Filter.Import.Mapping;
 using GalmeVio.Framework.Filter.Export;
 
 namespace GalmeVio.Filter.Export

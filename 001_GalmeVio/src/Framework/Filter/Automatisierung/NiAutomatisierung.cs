@@ -1,4 +1,5 @@
 using GalmeVio.Filter;
+using GalmeVio.Framework.General.Vorgaenge;
 using System;
 
 namespace GalmeVio.Framework.Filter.Automatisierung
@@ -17,15 +18,15 @@ namespace GalmeVio.Framework.Filter.Automatisierung
         /// Entfernt die Referenz auf die Automatisierung. Da es immer nur eine Automatisierung pro Name gleichzeitig geben kann bedeutet dies das auch nur eine Automatisierung im System 
         /// gelöscht würde.
         /// </summary>
-        /// <param name="pName">Der Name der Automatisierung die entfernt werden soll.</param>
-        void AutomatisiertenFilterEntfernen(String pName);
+        /// <param name="pVorgang">Der Vorgang der Automatisierung die entfernt werden soll.</param>
+        void AutomatischenVorgangEntfernen(NiVorgang pVorgang);
 
         /// <summary>
         /// Fügt eine Referenz auf die Automatisierung hinzu. Dabei kann bei der Argumentenübergabe von der standardisierten Klasse der Filter für Export- und Import 'NiFilterItemGroup' verwendet 
         /// sein. Allerdings ist das nicht zwingend - wenn die Filter doch andere Besonderheiten besitzen dann darf auch diese Datentype verwendet werden. Es darf aber nur einen Filter pro Name geben.
         /// </summary>
-        /// <param name="pName">Der Name der Automatisierung.</param>
+        /// <param name="pVorgang">Der Vorgang der Automatisierung.</param>
         /// <param name="pExportFilter">Die Instanz auf welcher Grundlage diese Automatisierung ablaufen soll.</param>
-        void AutomatisiertenFilterHinzufuegen(String pName, NiFilterItem pExportFilter);
+        void AutomatischenVorgangHinzufuegen(NiVorgang pVorgang, NiFilterItem pExportFilter);
     }
 }
