@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
@@ -68,6 +69,21 @@ namespace GalmeVio.Framework.General
         /// Die InterfaceItems der geladenen Interface-Module.
         /// </summary>
         public static NcEventList<NiInterfaceItem> InterfaceItems { get; internal set; }
+
+        /// <summary>
+        /// Die Seite Konfiguration des Hauptmenüs; EinstellungHinzufuegen nimmt weitere Einstellungsseiten auf.
+        /// </summary>
+        public static NcKonfiguration Konfiguration { get; internal set; }
+
+        /// <summary>
+        /// Die Proxy-Einstellungen für HTTP-Verbindungen.
+        /// </summary>
+        public static NcPropProxy Proxy { get; internal set; }
+
+        /// <summary>
+        /// Der AppManager (AppTypen und Apps der Startseite).
+        /// </summary>
+        public static NiAppManager AppManager { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.
