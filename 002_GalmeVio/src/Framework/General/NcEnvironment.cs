@@ -9,6 +9,7 @@ using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General.RechteVerwaltung;
 using GalmeVio.Framework.General.ThreadPool;
 using GalmeVio.Framework.General.Vorgaenge;
@@ -69,6 +70,11 @@ namespace GalmeVio.Framework.General
         /// Die InterfaceItems der geladenen Interface-Module.
         /// </summary>
         public static NcEventList<NiInterfaceItem> InterfaceItems { get; internal set; }
+
+        /// <summary>
+        /// Die Automatisierung der Vorgänge (zugleich die Seite Automatisierung des Hauptmenüs).
+        /// </summary>
+        public static NiAutomatisierung Automatisierung { get; internal set; }
 
         /// <summary>
         /// Die Seite Konfiguration des Hauptmenüs; EinstellungHinzufuegen nimmt weitere Einstellungsseiten auf.

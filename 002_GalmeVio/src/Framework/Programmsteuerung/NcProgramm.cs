@@ -9,6 +9,7 @@ using GalmeVio.Framework.Apps;
 using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
 using GalmeVio.Framework.General.ThreadPool;
@@ -63,6 +64,9 @@ namespace GalmeVio.Framework.Programmsteuerung
             if (Type.GetType("System.Windows.Forms.Integration.ElementHost, WindowsFormsIntegration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null)
                 StartseiteAnzeigen();
 
+            NcAutomatisierung lAutomatisierung = new NcAutomatisierung();
+            NcEnvironment.Automatisierung = lAutomatisierung;
+            NcEnvironment.HauptMenue.SetAutomatisierung(lAutomatisierung);
             new NcInterfaceModule().Laden();
             return lHauptfenster;
         }

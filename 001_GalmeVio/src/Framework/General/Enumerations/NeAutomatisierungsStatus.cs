@@ -11,6 +11,14 @@ namespace GalmeVio.Framework.General.Enumerations
         /// <summary>
         /// Der Vorgang läuft nicht (mehr).
         /// </summary>
-        Beendet
+        Beendet,
+        /// <summary>
+        /// Der Vorgang läuft.
+        /// </summary>
+        Laeuft,
+        /// <summary>
+        /// Der Vorgang konnte nicht gestartet werden.
+        /// </summary>
+        Fehler
     }
 }

@@ -5,8 +5,6 @@
  * read or displayed. The constructor marks the three shown members Required in Tk.
  */
 using System.Collections.Generic;
-using GalmeVio.Common.GUI.Masken.ComboBoxen.Attribute;
-using GalmeVio.Common.GUI.Masken.ComboBoxen.Enumerations;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Framework.Filter.TOs;
 using GalmeVio.Framework.General.Attribute;

@@ -11,6 +11,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GalmeVio.Filter;
 using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.General;
@@ -171,10 +172,12 @@ namespace GalmeVio.Framework.Filter.ItemGroup
         }
 
         /// <summary>
-        /// Empty, so removing an interface item leaves its filter items in place.
+        /// Removes the filter items whose job has the removed item on either side.
         /// </summary>
         private void InterfaceItems_ItemRemovedEvent(NiInterfaceItem pItem)
         {
+            foreach (NiExportFilterItem lExportFilterItem in mAktiveVorgaenge.Values.Where(i => i.ExportInterfaceItem == pItem || i.ImportInterfaceItem == pItem).ToList())
+                ExportFilterItemEntfernen(lExportFilterItem);
         }
 
 
@@ -253,6 +256,7 @@ namespace GalmeVio.Framework.Filter.ItemGroup
                             var automatischeExportFilterItem = (NcExportFilterController)exportFilter.ExportFilterErstellenDelegate(pVorgang, true);
                             if (automatischeExportFilterItem != null)
                             {
+                                automatischeExportFilterItem.FilterController = this;
                                 mAktiveAutomatisierteVorgaenge.Add(pVorgang.VorgangsID, automatischeExportFilterItem);
                                 NiImportFilterItem automatischerImportFilterItem = pVorgang.ImportInterfaceItem.VerfuegbareImportFilter[exportFilter.ZielFilterTyp](pVorgang, automatischeExportFilterItem);
                                 automatischeExportFilterItem.ImportFilterSetzen(automatischerImportFilterItem);
@@ -269,12 +273,14 @@ namespace GalmeVio.Framework.Filter.ItemGroup
 
         /// <summary>
         /// Removes both the manual and the automated entry for the item's job ID, whichever kind
-        /// was passed in, and deregisters the job from the automation; missing keys are skipped.
+        /// was passed in, takes the manual item's entry out of the main menu and deregisters the job
+        /// from the automation; missing keys are skipped.
         /// </summary>
         public void ExportFilterItemEntfernen(NiExportFilterItem pExportFilterItem)
         {
             if (mAktiveVorgaenge.ContainsKey(pExportFilterItem.Vorgang.VorgangsID))
             {
+                ((NcExportFilterController)mAktiveVorgaenge[pExportFilterItem.Vorgang.VorgangsID]).ExportFilterItemLoeschen();
                 mAktiveVorgaenge.Remove(pExportFilterItem.Vorgang.VorgangsID);
             }
 

@@ -28,6 +28,7 @@ using GalmeVio.Common.Enumerations;
 using GalmeVio.Framework.Datenbank;
 using GalmeVio.Filter.Artikel;
 using GalmeVio.Framework.General;
+using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Common;
 using GalmeVio.Framework.General.Exceptions;
 
