@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using GalmeVio.Framework.Apps;
 using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
 using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General;
@@ -47,6 +48,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.ThreadPool = new NcThreadPool();
             NcEnvironment.Vorgaenge = new NcVorgaenge();
             NcEnvironment.InterfaceItems = new NcEventList<NiInterfaceItem>();
+            NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
@@ -57,6 +59,8 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.Proxy = new NcPropProxy();
             NcEnvironment.Konfiguration = new NcKonfiguration();
             NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcVerbindungsEinstellungen { FilterKategorie = "Programm", Name = "Verbindung" });
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcWaehrungsEinstellungen { FilterKategorie = "Programm", Name = "Währungen" });
 
             NcEnvironment.AppManager = new NcAppManager();
             NcAppManagerApp.RegisterApp();
