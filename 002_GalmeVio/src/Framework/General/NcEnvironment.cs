@@ -5,9 +5,11 @@
  */
 using System;
 using System.IO;
+using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General.RechteVerwaltung;
 using GalmeVio.Framework.General.ThreadPool;
 using GalmeVio.Framework.General.Vorgaenge;
@@ -68,6 +70,26 @@ namespace GalmeVio.Framework.General
         /// Die InterfaceItems der geladenen Interface-Module.
         /// </summary>
         public static NcEventList<NiInterfaceItem> InterfaceItems { get; internal set; }
+
+        /// <summary>
+        /// Die Automatisierung der Vorgänge (zugleich die Seite Automatisierung des Hauptmenüs).
+        /// </summary>
+        public static NiAutomatisierung Automatisierung { get; internal set; }
+
+        /// <summary>
+        /// Die Seite Konfiguration des Hauptmenüs; EinstellungHinzufuegen nimmt weitere Einstellungsseiten auf.
+        /// </summary>
+        public static NcKonfiguration Konfiguration { get; internal set; }
+
+        /// <summary>
+        /// Die Proxy-Einstellungen für HTTP-Verbindungen.
+        /// </summary>
+        public static NcPropProxy Proxy { get; internal set; }
+
+        /// <summary>
+        /// Der AppManager (AppTypen und Apps der Startseite).
+        /// </summary>
+        public static NiAppManager AppManager { get; internal set; }
 
         /// <summary>
         /// Ordner für temporäre Dateien.

@@ -3,9 +3,14 @@
  * Hauptmenü) und zeigt das Hauptfenster.
  */
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using GalmeVio.Framework.Apps;
+using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
 using GalmeVio.Framework.General.ThreadPool;
@@ -43,6 +48,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.ThreadPool = new NcThreadPool();
             NcEnvironment.Vorgaenge = new NcVorgaenge();
             NcEnvironment.InterfaceItems = new NcEventList<NiInterfaceItem>();
+            NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
             NcEnvironment.Design = lHauptfenster;
@@ -50,7 +56,34 @@ namespace GalmeVio.Framework.Programmsteuerung
             lHauptfenster.Menueleiste.Control = new NcMenueleiste();
             lHauptfenster.Logging.Control = new NcLoggingAnzeige();
 
+            NcEnvironment.Proxy = new NcPropProxy();
+            NcEnvironment.Konfiguration = new NcKonfiguration();
+            NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcVerbindungsEinstellungen { FilterKategorie = "Programm", Name = "Verbindung" });
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcWaehrungsEinstellungen { FilterKategorie = "Programm", Name = "Währungen" });
+
+            NcEnvironment.AppManager = new NcAppManager();
+            NcAppManagerApp.RegisterApp();
+            // Die Startseite braucht WPF im ElementHost (unter Mono nicht vorhanden).
+            if (Type.GetType("System.Windows.Forms.Integration.ElementHost, WindowsFormsIntegration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null)
+                StartseiteAnzeigen();
+
+            NcAutomatisierung lAutomatisierung = new NcAutomatisierung();
+            NcEnvironment.Automatisierung = lAutomatisierung;
+            NcEnvironment.HauptMenue.SetAutomatisierung(lAutomatisierung);
+            new NcInterfaceModule().Laden();
             return lHauptfenster;
+        }
+
+        /// <summary>
+        /// Legt die Startseite auf die Seite Apps des Hauptmenüs und zeigt ihre Apps.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void StartseiteAnzeigen()
+        {
+            NcStartseite lStartseite = new NcStartseite();
+            NcEnvironment.HauptMenue.SetAppSeite(lStartseite);
+            lStartseite.Anzeigen();
         }
         #endregion
     }
