@@ -2,7 +2,7 @@
  * Basis der Controller für den Artikelexport und das Artikelupdate: verbindet die Artikelansicht
  * (Abrufen und Übertragen) oder im automatisierten Ablauf das Model (abgerufene Artikel werden
  * übertragen) mit Abrufen und Uebertragen. Die Unterklassen übergeben die Artikel ihrem
- * Importfilter; ein Modul setzt Model und Ansicht und gibt FilterSystem, Hersteller und Lieferanten an.
+ * Importfilter; ein Modul setzt Model und Ansicht und gibt FilterSystem an.
  */
 using System;
 using System.Collections.Generic;
@@ -17,20 +17,6 @@ namespace GalmeVio.Filter.Artikel
     /// </summary>
     public abstract class NcExportBaseFilterArtikelController : NcExportFilterUebertragungsController<NiToArtikel>
     {
-        #region Eigenschaften
-
-        /// <summary>
-        /// Hersteller des Exportsystems.
-        /// </summary>
-        public abstract List<NiHersteller> Hersteller { get; }
-
-        /// <summary>
-        /// Lieferanten des Exportsystems.
-        /// </summary>
-        public abstract List<NiLieferant> Lieferanten { get; }
-
-        #endregion
-
         #region Methoden
 
         public NcExportBaseFilterArtikelController(NiVorgang pVorgang, Boolean pAutomatisiert)

@@ -13,7 +13,7 @@ namespace GalmeVio.Filter.Artikel.ExportUpdate
     /// <summary>
     /// Controller für das Artikelupdate.
     /// </summary>
-    public abstract class NcExportUpdateFilterArtikelController : NcExportBaseFilterArtikelController, NiArtikelExportUpdateFilter
+    public abstract class NcExportUpdateFilterArtikelController : NcExportBaseFilterArtikelController
     {
         #region Methoden
 

@@ -2,13 +2,11 @@
  * Basis der Controller für den Auftragsexport und das Auftragsupdate: verbindet die Auftragsansicht
  * (Abrufen und Übertragen) oder im automatisierten Ablauf das Model (abgerufene Aufträge werden
  * übertragen) mit Abrufen und Uebertragen. Die Unterklassen übergeben die Aufträge ihrem
- * Importfilter; ein Modul setzt Model und Ansicht und gibt FilterSystem und die Stammdaten an,
- * denen Aufträge zugeordnet werden.
+ * Importfilter; ein Modul setzt Model und Ansicht und gibt FilterSystem an.
  */
 using System;
 using System.Collections.Generic;
 using GalmeVio.Common.TOs;
-using GalmeVio.Filter.Bestellungen;
 using GalmeVio.Filter.Export;
 using GalmeVio.Framework.General.Vorgaenge;
 
@@ -19,17 +17,6 @@ namespace GalmeVio.Framework.Filter.Bestellungen
     /// </summary>
     public abstract class NcExportBaseFilterAuftraegeController : NcExportFilterUebertragungsController<NiToBestellung>
     {
-        #region Eigenschaften
-
-        public abstract List<NiVersandart> Versandarten { get; }
-        public abstract List<NiZahlungsart> Zahlungsarten { get; }
-        public abstract List<NiSteuersatz> Steuersaetze { get; }
-        public abstract List<NiGebuehr> Gebuehren { get; }
-        public abstract List<NiGutschrift> Gutschriften { get; }
-        public abstract List<NiZahlungsKondition> ZahlungsKonditionen { get; }
-
-        #endregion
-
         #region Methoden
 
         public NcExportBaseFilterAuftraegeController(NiVorgang pVorgang, Boolean pAutomatisiert)

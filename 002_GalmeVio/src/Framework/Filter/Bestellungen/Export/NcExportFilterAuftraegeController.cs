@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using GalmeVio.Common.TOs;
-using GalmeVio.Filter.Bestellungen.Export;
 using GalmeVio.Filter.Bestellungen.Import;
 using GalmeVio.Framework.General.Vorgaenge;
 
@@ -14,7 +13,7 @@ namespace GalmeVio.Framework.Filter.Bestellungen.Export
     /// <summary>
     /// Controller für den Auftragsexport.
     /// </summary>
-    public abstract class NcExportFilterAuftraegeController : NcExportBaseFilterAuftraegeController, NiBestellungenExportFilter
+    public abstract class NcExportFilterAuftraegeController : NcExportBaseFilterAuftraegeController
     {
         public NcExportFilterAuftraegeController(NiVorgang pVorgang, Boolean pAutomatisiert)
             : base(pVorgang, pAutomatisiert)

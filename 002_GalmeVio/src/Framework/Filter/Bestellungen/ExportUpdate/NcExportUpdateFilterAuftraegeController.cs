@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using GalmeVio.Common.TOs;
-using GalmeVio.Filter.Bestellungen.ExportUpdate;
 using GalmeVio.Filter.Bestellungen.ImportUpdate;
 using GalmeVio.Framework.General.Vorgaenge;
 
@@ -14,7 +13,7 @@ namespace GalmeVio.Framework.Filter.Bestellungen.ExportUpdate
     /// <summary>
     /// Controller für das Auftragsupdate.
     /// </summary>
-    public abstract class NcExportUpdateFilterAuftraegeController : NcExportBaseFilterAuftraegeController, NiBestellungenExportUpdateFilter
+    public abstract class NcExportUpdateFilterAuftraegeController : NcExportBaseFilterAuftraegeController
     {
         public NcExportUpdateFilterAuftraegeController(NiVorgang pVorgang, Boolean pAutomatisiert)
             : base(pVorgang, pAutomatisiert)
