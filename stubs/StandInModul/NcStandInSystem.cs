@@ -2,8 +2,8 @@
  * Stand-in: ein angebundenes Host-System, das nicht neu gebaut wird. Es ist zugleich Schnittstelle
  * (NiInterface), deren einzige Gruppe "Dateien" (NiInterfaceItemGroup) und deren einziges
  * InterfaceItem (NiInterfaceItem) und hält seine Datensätze in Textdateien (Kunden, Artikel,
- * Bestellungen, Buchungen) in seinem Ordner. Beim Erzeugen fügt es sich zu
- * NcEnvironment.InterfaceItems hinzu.
+ * Bestellungen, Buchungen) in seinem Ordner (Einstellung, sonst neben dem Modul). Die abgeleiteten
+ * Systeme fügen sich am Ende ihres Konstruktors zu NcEnvironment.InterfaceItems hinzu.
  */
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,6 @@ using GalmeVio.Filter;
 using GalmeVio.Filter.Artikel;
 using GalmeVio.Filter.Bestellungen;
 using GalmeVio.Filter.Kunden;
-using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.GUI.WizardNeu;
 using GalmeVio.Interface;
@@ -40,14 +39,17 @@ namespace GalmeVio.StandInModul
         };
 
         private readonly NcEventList<NiInterfaceItem> mInterfaceItems = new NcEventList<NiInterfaceItem>();
+        private readonly String mStandardOrdner;
         #endregion
 
         #region Konstruktor
-        protected NcStandInSystem(String pName)
+        /// <param name="pName">Der Name des Systems.</param>
+        /// <param name="pStandardOrdner">Der Ordner neben dem Modul, wenn keiner eingestellt ist.</param>
+        protected NcStandInSystem(String pName, String pStandardOrdner)
         {
             InterfaceName = pName;
+            mStandardOrdner = pStandardOrdner;
             mInterfaceItems.Add(this);
-            NcEnvironment.InterfaceItems.Add(this);
         }
         #endregion
 
@@ -55,14 +57,9 @@ namespace GalmeVio.StandInModul
         /// <summary>
         /// Der Ordner der Datensatzdateien.
         /// </summary>
-        public abstract String Ordner { get; }
-
-        /// <summary>
-        /// Der Programmordner des Moduls.
-        /// </summary>
-        protected static String ModulOrdner
+        public String Ordner
         {
-            get { return Path.GetDirectoryName(typeof(NcStandInSystem).Assembly.Location); }
+            get { return new NcPropStandInSystem(InterfaceName).Ordner ?? Path.Combine(Path.GetDirectoryName(typeof(NcStandInSystem).Assembly.Location), mStandardOrdner, "Daten"); }
         }
 
         public String InterfaceName { get; private set; }

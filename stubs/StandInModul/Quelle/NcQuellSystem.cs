@@ -3,8 +3,8 @@
  * liegen in Quelle/Daten neben dem Modul; seine FilterItemGroup bietet je Vorgangsart einen
  * Exportfilter an.
  */
-using System;
-using System.IO;
+
+using GalmeVio.Framework.General;
 
 namespace GalmeVio.StandInModul.Quelle
 {
@@ -14,14 +14,15 @@ namespace GalmeVio.StandInModul.Quelle
     public class NcQuellSystem : NcStandInSystem
     {
         public NcQuellSystem()
-            : base("Quellsystem")
+            : base("Quellsystem", "Quelle")
         {
-            new NcQuellFilterItemGroup(this);
+            NcEnvironment.InterfaceItems.Add(this);
+            FilterItemGroup = new NcQuellFilterItemGroup(this);
         }
 
-        public override String Ordner
-        {
-            get { return Path.Combine(ModulOrdner, "Quelle", "Daten"); }
-        }
+        /// <summary>
+        /// Die FilterItemGroup des Quellsystems.
+        /// </summary>
+        public NcQuellFilterItemGroup FilterItemGroup { get; private set; }
     }
 }

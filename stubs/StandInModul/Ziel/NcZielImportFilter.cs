@@ -43,6 +43,7 @@ namespace GalmeVio.StandInModul.Ziel
         {
             mZiel = pZiel;
             Automatisiert = pAutomatisiert;
+            ItemBezogeneEinstellungen.Add("Ordner des Zielsystems", v => new NcOrdnerEinstellung(pZiel));
         }
         #endregion
 

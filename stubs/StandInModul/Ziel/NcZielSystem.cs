@@ -5,6 +5,7 @@
  * in die Datensatzdateien des Zielsystems.
  */
 using System;
+using GalmeVio.Framework.General;
 using GalmeVio.Filter.Artikel.Import;
 using GalmeVio.Filter.Artikel.ImportUpdate;
 using GalmeVio.Filter.Bestellungen.Import;
@@ -21,18 +22,14 @@ namespace GalmeVio.StandInModul.Ziel
     public class NcZielSystem : NcStandInSystem
     {
         public NcZielSystem()
-            : base("Zielsystem")
+            : base("Zielsystem", "Ziel")
         {
             foreach (Type lTyp in new[] { typeof(NiKundenImportFilter), typeof(NiKundenImportUpdateFilter), typeof(NiArtikelImportFilter), typeof(NiArtikelImportUpdateFilter),
                 typeof(NiBestellungenImportFilter), typeof(NiBestellungenImportUpdateFilter), typeof(NiBuchungenImportFilter) })
             {
                 VerfuegbareImportFilter.Add(lTyp, (pVorgang, pExportFilterItem) => new NcZielImportFilter(this, pExportFilterItem.Automatisiert));
             }
-        }
-
-        public override String Ordner
-        {
-            get { return new NcPropZielSystem().Ordner; }
+            NcEnvironment.InterfaceItems.Add(this);
         }
     }
 }
