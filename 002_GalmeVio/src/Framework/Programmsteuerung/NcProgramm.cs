@@ -10,9 +10,14 @@ using GalmeVio.Framework.Apps.AppManager;
 using GalmeVio.Framework.Diagnose.Logging;
 using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.Einstellungen;
+using GalmeVio.Framework.Filter.Automatisierung;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
+using GalmeVio.Framework.General.ThreadPool;
+using GalmeVio.Framework.General.Vorgaenge;
 using GalmeVio.Framework.GUI;
+using GalmeVio.Interface;
+using Framework.General;
 
 namespace GalmeVio.Framework.Programmsteuerung
 {
@@ -40,6 +45,9 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcLogger lLog = new NcLogger();
             NcEnvironment.Log = lLog;
             lLog.Initialisieren();
+            NcEnvironment.ThreadPool = new NcThreadPool();
+            NcEnvironment.Vorgaenge = new NcVorgaenge();
+            NcEnvironment.InterfaceItems = new NcEventList<NiInterfaceItem>();
             NcEnvironment.Hilfe = new NcHilfe();
 
             NcHauptfenster lHauptfenster = new NcHauptfenster();
@@ -61,6 +69,10 @@ namespace GalmeVio.Framework.Programmsteuerung
             if (Type.GetType("System.Windows.Forms.Integration.ElementHost, WindowsFormsIntegration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null)
                 StartseiteAnzeigen();
 
+            NcAutomatisierung lAutomatisierung = new NcAutomatisierung();
+            NcEnvironment.Automatisierung = lAutomatisierung;
+            NcEnvironment.HauptMenue.SetAutomatisierung(lAutomatisierung);
+            new NcInterfaceModule().Laden();
             return lHauptfenster;
         }
 
