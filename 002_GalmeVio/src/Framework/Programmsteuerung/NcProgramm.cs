@@ -61,6 +61,7 @@ namespace GalmeVio.Framework.Programmsteuerung
             NcEnvironment.HauptMenue.SetKonfiguration(NcEnvironment.Konfiguration);
             NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcVerbindungsEinstellungen { FilterKategorie = "Programm", Name = "Verbindung" });
             NcEnvironment.Konfiguration.EinstellungHinzufuegen(new NcWaehrungsEinstellungen { FilterKategorie = "Programm", Name = "Währungen" });
+            NcEnvironment.Konfiguration.EinstellungHinzufuegen(lLog.LoggingBerichte.Einstellung);
 
             NcEnvironment.AppManager = new NcAppManager();
             NcAppManagerApp.RegisterApp();
