@@ -24,7 +24,7 @@ namespace GalmeVio.StandInModul
         {
             mSystem = pSystem;
             pnlEinstellungen.Controls.Add(txtOrdner);
-            pnlEinstellungen.Controls.Add(new Label { Dock = DockStyle.Top, Text = "Ordner der Datensätze des " + pSystem.InterfaceName + ":" });
+            pnlEinstellungen.Controls.Add(new Label { Dock = DockStyle.Top, Text = "Ordner der Datensätze (" + pSystem.InterfaceName + "):" });
         }
         #endregion
 

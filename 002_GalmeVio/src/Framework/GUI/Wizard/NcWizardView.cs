@@ -36,10 +36,10 @@ namespace GalmeVio.Framework.GUI.Wizard
         private readonly NcWizardModel mModel;
         private readonly ListBox lbZustaende = new ListBox { Dock = DockStyle.Left, Width = 180, IntegralHeight = false };
         private readonly Panel pnlZustand = new Panel { Dock = DockStyle.Fill };
-        private readonly Button btnZurueck = new Button { Text = "< Zurück" };
-        private readonly Button btnWeiter = new Button { Text = "Weiter >" };
-        private readonly Button btnAbbrechen = new Button { Text = "Abbrechen" };
-        private readonly Button btnFertigstellen = new Button { Text = "Fertigstellen" };
+        private readonly Button btnZurueck = new Button { Text = "< Zurück", AutoSize = true };
+        private readonly Button btnWeiter = new Button { Text = "Weiter >", AutoSize = true };
+        private readonly Button btnAbbrechen = new Button { Text = "Abbrechen", AutoSize = true };
+        private readonly Button btnFertigstellen = new Button { Text = "Fertigstellen", AutoSize = true };
         #endregion
 
         #region Konstruktor
@@ -48,6 +48,7 @@ namespace GalmeVio.Framework.GUI.Wizard
             mModel = pModel;
             Size = new Size(760, 520);
             StartPosition = FormStartPosition.CenterParent;
+            CancelButton = btnAbbrechen;
             FlowLayoutPanel lButtonleiste = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 38, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
             lButtonleiste.Controls.AddRange(new Control[] { btnFertigstellen, btnAbbrechen, btnWeiter, btnZurueck });
             Controls.AddRange(new Control[] { pnlZustand, lbZustaende, lButtonleiste });
