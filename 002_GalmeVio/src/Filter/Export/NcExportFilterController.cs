@@ -56,7 +56,7 @@ namespace GalmeVio.Filter.Export
         private NiImportFilterItem mImportFilterItem;
         private NiVorgang mVorgang;
         /// <summary>
-        /// Thread-based run; it is aborted on cancel only while in ThreadState.Running.
+        /// Thread-based run; it is aborted on cancel while it is alive.
         /// </summary>
         private Thread mVorgangAlt;
         /// <summary>
@@ -171,7 +171,7 @@ namespace GalmeVio.Filter.Export
         /// <summary>
         /// Legt die Art des  Exports fest
         /// </summary>
-        public NeVorgangsArten VorgangsArt { get; private set; }
+        public NeVorgangsArten VorgangsArt { get => mVorgang.VorgangsArt; }
 
         public static NiTaskGroup ManuelleFilterTaskGroup
         {
@@ -303,7 +303,7 @@ namespace GalmeVio.Filter.Export
         /// </summary>
         private void VorgangAbbrechen()
         {
-            if (mVorgangAlt != null && mVorgangAlt.ThreadState == ThreadState.Running)
+            if (mVorgangAlt != null && mVorgangAlt.IsAlive)
             {
                 mVorgangAlt.Abort();
                 mView.StatusAnzeigeBeenden();
