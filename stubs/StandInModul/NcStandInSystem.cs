@@ -59,7 +59,7 @@ namespace GalmeVio.StandInModul
         /// </summary>
         public String Ordner
         {
-            get { return new NcPropStandInSystem(InterfaceName).Ordner ?? Path.Combine(Path.GetDirectoryName(typeof(NcStandInSystem).Assembly.Location), mStandardOrdner, "Daten"); }
+            get { return new NcPropStandInSystem(InterfaceName).Ordner ?? Path.Combine(Path.GetDirectoryName(new Uri(typeof(NcStandInSystem).Assembly.CodeBase).LocalPath), mStandardOrdner, "Daten"); }
         }
 
         public String InterfaceName { get; private set; }

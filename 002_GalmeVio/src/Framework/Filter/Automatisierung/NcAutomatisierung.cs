@@ -4,8 +4,8 @@
  * und Status; Aktiviert und die Zeitpläne stehen in den Einstellungen des Vorgangs
  * (NcPropAutomatischerVorgang). Ein Zeitgeber startet jeden aktivierten Vorgang, dessen Zeitplan
  * fällig ist (AutomatisieungStarten); der Status zeigt Laeuft, bis der Exportfilter das Ende meldet
- * (Beendet), oder Fehler, wenn der Start scheitert. Unter der Liste: das Intervall des Zeitplans
- * der gewählten Zeile und die Assistenten des Vorgangs und seiner Gruppe.
+ * (Beendet), oder Fehler, wenn der Start scheitert. Unter der Liste: Aktiviert und das Intervall
+ * des Zeitplans der gewählten Zeile und die Assistenten des Vorgangs und seiner Gruppe.
  */
 using System;
 using System.ComponentModel;
@@ -28,8 +28,9 @@ namespace GalmeVio.Framework.Filter.Automatisierung
     {
         #region Felder
         private readonly BindingList<NcToAutomatischerVorgang> mVorgaenge = new BindingList<NcToAutomatischerVorgang>();
-        private readonly DataGridView dgvVorgaenge = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
+        private readonly DataGridView dgvVorgaenge = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, ReadOnly = true,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Name = "dgvVorgaenge" };
+        private readonly CheckBox chkAktiviert = new CheckBox { Text = Texte.ID_29, AutoSize = true, Name = "chkAktiviert" };
         private readonly NumericUpDown nudIntervall = new NumericUpDown { Minimum = 1, Maximum = 10080, Value = 60, Width = 70, Name = "nudIntervall" };
         private readonly Timer mZeitgeber = new Timer { Interval = 10000 };
         #endregion
@@ -41,9 +42,8 @@ namespace GalmeVio.Framework.Filter.Automatisierung
             dgvVorgaenge.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = Texte.ID_30, ReadOnly = true });
             dgvVorgaenge.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Status", HeaderText = Texte.ID_31, ReadOnly = true, FillWeight = 30 });
             dgvVorgaenge.DataSource = mVorgaenge;
-            dgvVorgaenge.CurrentCellDirtyStateChanged += (s, e) => dgvVorgaenge.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            dgvVorgaenge.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex == 0) AktiviertSpeichern(mVorgaenge[e.RowIndex]); };
-            dgvVorgaenge.SelectionChanged += (s, e) => { if (GewaehlteZeile != null) nudIntervall.Value = Zeitplan(GewaehlteZeile).IntervallMinuten; };
+            dgvVorgaenge.SelectionChanged += (s, e) => ZeileAnzeigen(GewaehlteZeile);
+            chkAktiviert.CheckedChanged += (s, e) => { if (GewaehlteZeile != null && GewaehlteZeile.Aktiviert != chkAktiviert.Checked) AktiviertSpeichern(GewaehlteZeile); };
             nudIntervall.ValueChanged += (s, e) => { if (GewaehlteZeile != null) Zeitplan(GewaehlteZeile).IntervallMinuten = (Int32)nudIntervall.Value; };
 
             Button lVorgangsAssistent = new Button { Text = "Einstellungen des Vorgangs ...", AutoSize = true };
@@ -51,7 +51,7 @@ namespace GalmeVio.Framework.Filter.Automatisierung
             Button lGruppenAssistent = new Button { Text = "Einstellungen der Gruppe ...", AutoSize = true };
             lGruppenAssistent.Click += (s, e) => { if (GewaehlteZeile != null) GewaehlteZeile.ExportFilterController.FilterController.Wizard.ShowDialog(); };
             FlowLayoutPanel lLeiste = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, Padding = new Padding(4) };
-            lLeiste.Controls.AddRange(new Control[] { new Label { Text = "Zeitplan: alle", AutoSize = true, Margin = new Padding(3, 7, 3, 3) }, nudIntervall,
+            lLeiste.Controls.AddRange(new Control[] { chkAktiviert, new Label { Text = "Zeitplan: alle", AutoSize = true, Margin = new Padding(3, 7, 3, 3) }, nudIntervall,
                 new Label { Text = "Minuten", AutoSize = true, Margin = new Padding(3, 7, 3, 3) }, lVorgangsAssistent, lGruppenAssistent });
             Controls.Add(dgvVorgaenge);
             Controls.Add(lLeiste);
@@ -119,10 +119,27 @@ namespace GalmeVio.Framework.Filter.Automatisierung
             }
         }
 
+        /// <summary>
+        /// Zeigt unter der Liste, ob die Zeile aktiviert ist, und das Intervall ihres Zeitplans.
+        /// </summary>
+        private void ZeileAnzeigen(NcToAutomatischerVorgang pZeile)
+        {
+            if (pZeile == null)
+                return;
+            chkAktiviert.Checked = pZeile.Aktiviert;
+            if (pZeile.Zeitplaene.Count > 0)
+                nudIntervall.Value = pZeile.Zeitplaene[0].IntervallMinuten;
+        }
+
+        /// <summary>
+        /// Übernimmt und speichert Aktiviert der Zeile; eine aktivierte Zeile bekommt einen Zeitplan.
+        /// </summary>
         private void AktiviertSpeichern(NcToAutomatischerVorgang pZeile)
         {
+            pZeile.Aktiviert = chkAktiviert.Checked;
             new NcPropAutomatischerVorgang(pZeile.Vorgang).Aktiviert = pZeile.Aktiviert;
             Zeitplan(pZeile);
+            mVorgaenge.ResetItem(mVorgaenge.IndexOf(pZeile));
         }
 
         /// <summary>
