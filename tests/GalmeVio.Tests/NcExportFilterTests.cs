@@ -165,17 +165,17 @@ namespace GalmeVio.Tests
             Control lAnsicht = Ansicht(NeVorgangsArten.Bestellung);
 
             Klicken(lAnsicht, "Aufträge abrufen");
-            Assert.Equal(new[] { "AU-5001", "AU-5002" }, Spalte(Grid(lAnsicht), "Auftrags-Nr."));
+            Assert.Equal(new[] { "5001", "5002" }, Spalte(Grid(lAnsicht), "Auftrags-Nr."));
             Grid(lAnsicht).CurrentCell = Grid(lAnsicht).Rows[1].Cells["Auftrags-Nr."];
             Assert.Equal(new[] { "Gartentisch Eiche" }, Spalte(Grid(lAnsicht, "dgvSubDaten"), "Bezeichnung"));
             Klicken(lAnsicht, "Aufträge übertragen");
             Warten(() => Ziel("Bestellungen").Length == 2);
 
-            File.WriteAllLines(Path.Combine(mZiel, "Bestellungen.txt"), new[] { NcStandInSystem.Koepfe["Bestellungen"], "AU-5002;;" });
+            File.WriteAllLines(Path.Combine(mZiel, "Bestellungen.txt"), new[] { NcStandInSystem.Koepfe["Bestellungen"], "5002;;" });
             Control lUpdate = Ansicht(NeVorgangsArten.BestellungUpdate);
             Klicken(lUpdate, "Aufträge abrufen");
             Klicken(lUpdate, "Aufträge übertragen");
-            Warten(() => Ziel("Bestellungen").Contains("AU-5002;info@holzwerk.example;A-1002*1"));
+            Warten(() => Ziel("Bestellungen").Contains("5002;info@holzwerk.example;A-1002*1"));
         }
 
         [Fact]
@@ -183,18 +183,21 @@ namespace GalmeVio.Tests
         {
             Starten();
             Directory.CreateDirectory(mZiel);
-            File.WriteAllLines(Path.Combine(mZiel, "Bestellungen.txt"), new[] { NcStandInSystem.Koepfe["Bestellungen"], "AU-5001;;", "AU-5002;;" });
+            File.WriteAllLines(Path.Combine(mZiel, "Bestellungen.txt"), new[] { NcStandInSystem.Koepfe["Bestellungen"], "5001;;", "5002;;" });
             Control lAnsicht = Ansicht(NeVorgangsArten.AuftragBeleg);
 
             Klicken(lAnsicht, "Buchungen abrufen");
             Assert.Equal(2, Grid(lAnsicht).RowCount);
+            Klicken(lAnsicht, "Aufträge zuordnen");
+            Assert.Equal(new[] { "5001", "5002" }, Spalte(Grid(lAnsicht), "Auftrags-Nr."));
+            Assert.Empty(Ziel("Buchungen"));
             Klicken(lAnsicht, "Zuordnung aufheben");
             Assert.All(Spalte(Grid(lAnsicht), "Auftrags-Nr."), n => Assert.Equal("", n));
             Klicken(lAnsicht, "Aufträge zuordnen");
             Klicken(lAnsicht, "Buchungen übertragen");
 
-            Warten(() => Ziel("Buchungen").Length == 2);
-            Assert.Equal(new[] { "AU-5001", "AU-5002" }, Ziel("Buchungen").Select(s => s.Split(';')[1]));
+            Warten(() => Log().Contains("2 von 2 Buchungen wurden importiert."));
+            Assert.Equal(new[] { "5001", "5002" }, Ziel("Buchungen").Select(s => s.Split(';')[1]));
         }
 
         /// <summary>
@@ -230,7 +233,7 @@ namespace GalmeVio.Tests
             NiVorgang lVorgang = NcEnvironment.HauptMenue.GetHauptMenueEintraege(NeVorgangsArten.AuftragBeleg).Single().Vorgang;
             NcEnvironment.HauptMenue.RemoveVorgang(lVorgang);
             NcTestBuchungen lController = new NcTestBuchungen(lVorgang, pAbruf);
-            lController.ImportFilterSetzen(new GalmeVio.StandInModul.Ziel.NcZielImportFilter((GalmeVio.StandInModul.Ziel.NcZielSystem)lVorgang.ImportInterfaceItem, false));
+            lController.ImportFilterSetzen(new GalmeVio.StandInModul.Ziel.NcZielImportFilter((GalmeVio.StandInModul.Ziel.NcZielSystem)lVorgang.ImportInterfaceItem, lVorgang, lController));
             Knoepfe(Ansicht(NeVorgangsArten.AuftragBeleg)).Single(k => k.Text == "Buchungen abrufen").PerformClick();
             return lController;
         }

@@ -2,8 +2,8 @@
  * Stand-in: der Importfilter des Zielsystems für alle sieben Importarten. Er schreibt, was er
  * bekommt, als Sätze in die Datensatzdateien des Zielsystems: Importieren fügt nur neue Schlüssel
  * an (E-Mail-Adresse, Artikel-Nr., Auftrags-Nr. aus AuftragsPositionNrExtern, Verwendungszweck),
- * Aktualisieren ersetzt vorhandene. Eine Buchung wird dem Auftrag zugeordnet, dessen Nummer in
- * ihrem Verwendungszweck steht. Nach jedem Schreiben meldet er den Fortschritt.
+ * Aktualisieren ersetzt vorhandene. Buchungen ordnet und schreibt sein NcZielBuchungenModel.
+ * Nach jedem Schreiben meldet er den Fortschritt.
  */
 using System;
 using System.Collections.Generic;
@@ -16,11 +16,14 @@ using GalmeVio.Filter.Artikel.Import;
 using GalmeVio.Filter.Artikel.ImportUpdate;
 using GalmeVio.Filter.Bestellungen.Import;
 using GalmeVio.Filter.Bestellungen.ImportUpdate;
+using GalmeVio.Filter.Buchungen.Export;
 using GalmeVio.Filter.Buchungen.Import;
+using GalmeVio.Filter.Export;
 using GalmeVio.Filter.Import;
 using GalmeVio.Filter.Kunden.Import;
 using GalmeVio.Filter.Kunden.ImportUpdate;
 using GalmeVio.Framework.Filter.TKProp;
+using GalmeVio.Framework.General.Vorgaenge;
 
 namespace GalmeVio.StandInModul.Ziel
 {
@@ -32,6 +35,7 @@ namespace GalmeVio.StandInModul.Ziel
     {
         #region Felder
         private readonly NcZielSystem mZiel;
+        private readonly NcZielBuchungenModel mBuchungen;
         #endregion
 
         #region Ereignisse
@@ -39,10 +43,11 @@ namespace GalmeVio.StandInModul.Ziel
         #endregion
 
         #region Konstruktor
-        public NcZielImportFilter(NcZielSystem pZiel, Boolean pAutomatisiert)
+        public NcZielImportFilter(NcZielSystem pZiel, NiVorgang pVorgang, NiExportFilterItem pExportFilterItem)
         {
             mZiel = pZiel;
-            Automatisiert = pAutomatisiert;
+            Automatisiert = pExportFilterItem.Automatisiert;
+            mBuchungen = new NcZielBuchungenModel(pVorgang, this, pExportFilterItem as NiBuchungenExportFilter);
             ItemBezogeneEinstellungen.Add("Ordner des Zielsystems", v => new NcOrdnerEinstellung(pZiel));
         }
         #endregion
@@ -129,41 +134,33 @@ namespace GalmeVio.StandInModul.Ziel
 
         public IList<NiToBuchung> BuchungenImportieren(IList<NiToBuchung> pTosBuchungen, Boolean pNurKomplettImportieren)
         {
-            return Schreiben("Buchungen", pTosBuchungen.Where(b => !pNurKomplettImportieren || AuftragSuchen(b) != null).ToList(), Satz, false);
+            return mBuchungen.BuchungenImportieren(pTosBuchungen, pNurKomplettImportieren);
         }
 
         public void AuftragAutomatischZuordnen(NiToBuchung pBuchung)
         {
-            Schreiben("Buchungen", new List<NiToBuchung> { pBuchung }, Satz, true);
+            mBuchungen.AuftragAutomatischZuordnen(pBuchung);
         }
 
-        /// <summary>
-        /// Das Zielsystem hat keine eigene Zuordnungsmaske; es ordnet wie automatisch zu.
-        /// </summary>
         public void AuftraegeManuellZuordnen(IList<NiToBuchung> pBuchungen, Control pParentControl)
         {
-            Schreiben("Buchungen", pBuchungen.ToList(), Satz, true);
+            mBuchungen.AuftraegeManuellZuordnen(pBuchungen, pParentControl);
         }
 
         public Boolean BuchungBereitsGebucht(NiToBuchung pBuchung)
         {
-            return mZiel.Datei("Buchungen").Vorhanden(pBuchung.Verwendungszweck);
+            return mBuchungen.BuchungBereitsGebucht(pBuchung);
         }
 
         /// <summary>
         /// Schreibt die TOs als Sätze, meldet den Fortschritt und gibt die geschriebenen TOs zurück.
         /// </summary>
-        private List<T> Schreiben<T>(String pArt, List<T> pTos, Func<T, String[]> pSatz, Boolean pErsetzen)
+        internal List<T> Schreiben<T>(String pArt, List<T> pTos, Func<T, String[]> pSatz, Boolean pErsetzen)
         {
             HashSet<String> lGeschrieben = new HashSet<String>(mZiel.Datei(pArt).Schreiben(pTos.Select(pSatz), pErsetzen).Select(s => s[0]));
             if (FortschrittsMeldung != null)
                 FortschrittsMeldung(String.Format("{0} {1} in das {2} geschrieben.", lGeschrieben.Count, pArt, mZiel.InterfaceName));
             return pTos.Where(t => lGeschrieben.Contains(pSatz(t)[0])).ToList();
-        }
-
-        private String AuftragSuchen(NiToBuchung pBuchung)
-        {
-            return mZiel.Datei("Bestellungen").Lesen().Select(s => s[0]).FirstOrDefault(a => a.Length > 0 && (pBuchung.Verwendungszweck ?? "").Contains(a));
         }
 
         private static String[] Satz(NiToKunde pKunde)
@@ -182,11 +179,6 @@ namespace GalmeVio.StandInModul.Ziel
             List<NiToBestellPosition> lPositionen = b.Positionen ?? new List<NiToBestellPosition>();
             return new[] { lPositionen.Select(p => p.AuftragsPositionNrExtern).FirstOrDefault(), b.Kunde == null ? "" : Satz(b.Kunde)[0],
                 String.Join(",", lPositionen.Select(p => p.ArtikelNr + "*" + Zahl(p.Menge))) };
-        }
-
-        private String[] Satz(NiToBuchung pBuchung)
-        {
-            return new[] { pBuchung.Verwendungszweck, AuftragSuchen(pBuchung) };
         }
 
         private static String Zahl(Double pWert)

@@ -27,7 +27,7 @@ namespace GalmeVio.StandInModul.Ziel
             foreach (Type lTyp in new[] { typeof(NiKundenImportFilter), typeof(NiKundenImportUpdateFilter), typeof(NiArtikelImportFilter), typeof(NiArtikelImportUpdateFilter),
                 typeof(NiBestellungenImportFilter), typeof(NiBestellungenImportUpdateFilter), typeof(NiBuchungenImportFilter) })
             {
-                VerfuegbareImportFilter.Add(lTyp, (pVorgang, pExportFilterItem) => new NcZielImportFilter(this, pExportFilterItem.Automatisiert));
+                VerfuegbareImportFilter.Add(lTyp, (pVorgang, pExportFilterItem) => new NcZielImportFilter(this, pVorgang, pExportFilterItem));
             }
             NcEnvironment.InterfaceItems.Add(this);
         }
