@@ -37,6 +37,9 @@ namespace GalmeVio.Tests
         private static NcPropEinstellungen TagesaktuelleKurse(String pAdresse)
         {
             NcTestUmgebung.Starten();
+            // Im Programm fragen die Filter-Tasks den Webservice ab, ohne den SynchronizationContext
+            // des UI-Threads; Monos WCF wartet sonst auf die Nachrichtenschleife, die hier nicht läuft.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             NcPropEinstellungen lEinstellungen = new NcPropEinstellungen { WaehrungskurseTagesaktuellBestimmen = true, WaehrungsWebserviceAdresse = pAdresse };
             return lEinstellungen;
         }

@@ -1,15 +1,22 @@
 /*
- * Declares the customer update export filter; like the full customer export, it adds just a name.
+ * Declares the customer update export filter; like the full customer export, it adds a name, and
+ * Initialisierung, which NcExportFilterController already declares abstract.
  */
 using System;
 
 namespace GalmeVio.Filter.Kunden.ExportUpdate
 {
-    public partial interface NiKundenExportUpdateFilter : NiFilterItem
+    public interface NiKundenExportUpdateFilter : NiFilterItem
     {
         /// <summary>
         /// Der Name des Filters.
         /// </summary>
         String Name { get; }
+
+        #region Methoden
+
+        void Initialisierung();
+
+        #endregion
     }
 }
