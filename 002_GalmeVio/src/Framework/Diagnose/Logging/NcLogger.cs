@@ -331,15 +331,6 @@ namespace GalmeVio.Framework.Diagnose.Logging
             return false;
         }
 
-        /// <summary>
-        /// Formatiert nur, wenn Argumente übergeben sind: eine Meldung ohne Argumente (etwa
-        /// ex.Message) darf geschweifte Klammern enthalten.
-        /// </summary>
-        private static string Formatieren(string pMessage, object[] pArgs)
-        {
-            return pArgs == null || pArgs.Length == 0 ? pMessage : string.Format(pMessage, pArgs);
-        }
-
         #region Debug
 
         /// <summary>
@@ -431,11 +422,11 @@ namespace GalmeVio.Framework.Diagnose.Logging
             // pMessage refers to a placeholder index that pArgs does not supply.
             if (!pAutomatisiert)
             {
-                mLogger.Debug(Formatieren(pMessage, pArgs), pException);
+                mLogger.Debug(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
 
-            this.mLoggerAutomatisiert.Debug(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Debug(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -466,10 +457,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Debug(Formatieren(pMessage, pArgs), tNexException);
+                mLogger.Debug(NexException.Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Debug(Formatieren(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Debug(NexException.Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -577,10 +568,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             }
             if (!pAutomatisiert)
             {
-                mLogger.Info(Formatieren(pMessage, pArgs), pException);
+                mLogger.Info(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Info(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Info(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -613,10 +604,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Info(Formatieren(pMessage, pArgs), tNexException);
+                mLogger.Info(NexException.Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Info(Formatieren(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Info(NexException.Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -730,10 +721,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             {
                 // The message is formatted before logging. With pArgs empty, pMessage must contain
                 // no format items, or string.Format throws.
-                mLogger.Warn(Formatieren(pMessage, pArgs), pException);
+                mLogger.Warn(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Warn(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Warn(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -764,10 +755,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Warn(Formatieren(pMessage, pArgs), tNexException);
+                mLogger.Warn(NexException.Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Warn(Formatieren(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Warn(NexException.Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -870,10 +861,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             }
             if (!pAutomatisiert)
             {
-                mLogger.Error(Formatieren(pMessage, pArgs), pException);
+                mLogger.Error(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Error(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Error(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -905,10 +896,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Error(Formatieren(pMessage, pArgs), tNexException);
+                mLogger.Error(NexException.Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Error(Formatieren(pMessage, pArgs), tNexException);
+            this.mLoggerAutomatisiert.Error(NexException.Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 
@@ -1002,10 +993,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
             {
                 // As in the other formatted overloads with an exception, pArgs must cover every
                 // placeholder in pMessage.
-                mLogger.Fatal(Formatieren(pMessage, pArgs), pException);
+                mLogger.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 
@@ -1030,10 +1021,10 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
             if (!pAutomatisiert)
             {
-                mLogger.Fatal(Formatieren(pMessage, pArgs), pException);
+                mLogger.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
             return;
         }
 

@@ -54,7 +54,11 @@ namespace GalmeVio.Framework.General.Exceptions
         #endregion
 
         #region Methoden
-        private static String Formatieren(String pFormat, Object[] pArgumente)
+        /// <summary>
+        /// Formatiert nur, wenn Argumente übergeben sind: eine Meldung ohne Argumente (etwa
+        /// ex.Message) darf geschweifte Klammern enthalten. Auch NcLogger formatiert so.
+        /// </summary>
+        internal static String Formatieren(String pFormat, Object[] pArgumente)
         {
             if (pArgumente == null || pArgumente.Length == 0)
                 return pFormat;
