@@ -56,15 +56,20 @@ namespace GalmeVio.Tests
             lSicht.Controls.Add(lInSicht);
             lFenster.Controls.Add(lOhneHilfe);
             lFenster.Controls.Add(lSicht);
+            NcButton lKnopf = new NcButton { HelpID = "T_1437" };
+            lFenster.Controls.Add(lKnopf);
             lFenster.Show();
 
             F1(lOhneHilfe);
             F1(lInSicht);
+            F1(lKnopf);
 
-            for (int i = 0; i < 50 && (!File.Exists(lProtokoll) || new FileInfo(lProtokoll).Length == 0); i++) Thread.Sleep(100);
+            for (int i = 0; i < 50 && (!File.Exists(lProtokoll) || File.ReadAllLines(lProtokoll).Length < 2); i++) Thread.Sleep(100);
+            Thread.Sleep(300);
             String[] lGeoeffnet = File.ReadAllLines(lProtokoll);
-            Assert.Equal(new[] { mHILFESERVER + "/t_1751.html" }, lGeoeffnet);
-            Assert.Contains("Hilfeseite t_1751", new WebClient().DownloadString(lGeoeffnet[0]));
+            Array.Sort(lGeoeffnet);
+            Assert.Equal(new[] { mHILFESERVER + "/t_1437.html", mHILFESERVER + "/t_1751.html" }, lGeoeffnet);
+            Assert.Contains("Hilfeseite t_1751", new WebClient().DownloadString(lGeoeffnet[1]));
             lFenster.Close();
         }
 

@@ -1,6 +1,7 @@
 /*
  * Issue 4: Info- und Ticket-Fenster aus der Menüleiste: Systemdaten anzeigen, Beschreibung mit der
- * Logdatei an den Support senden, leere Beschreibung ablehnen.
+ * Logdatei an den Support senden, leere Beschreibung ablehnen; nach dem Schließen ist das
+ * Hauptfenster wieder bedienbar (Issue 19).
  */
 using System;
 using System.IO;
@@ -102,6 +103,27 @@ namespace GalmeVio.Tests
                 Assert.Equal("Email versendet", lMitBeschreibung);
                 AssertLogdatenMail(lServer.NaechsteMail(), "Ticket", "Bitte um Rueckruf.");
             }
+        }
+
+        [Fact]
+        public void NachDemSchliessenIstDasHauptfensterBedienbarUndDasFensterZeigtSichErneut()
+        {
+            NcHauptfenster lFenster = Starten();
+            ToolStripItemCollection lHilfe = ((ToolStripMenuItem)((MenuStrip)lFenster.Menueleiste.Control).Items[0]).DropDownItems;
+            Form lErstesInfo = null, lZweitesInfo = null;
+            NcTestFenster.BeimNaechsten(f => { lErstesInfo = f; f.Close(); });
+            lHilfe[0].PerformClick();
+            Assert.True(lFenster.Enabled);
+            NcTestFenster.BeimNaechsten(f => ((Button)f.Controls["btnAbbrechen"]).PerformClick());
+            lHilfe[1].PerformClick();
+            Assert.True(lFenster.Enabled);
+            NcTestFenster.BeimNaechsten(f => { lZweitesInfo = f; f.Close(); });
+            lHilfe[0].PerformClick();
+
+            Assert.True(lFenster.Enabled);
+            Assert.Same(lErstesInfo, lZweitesInfo);
+            Assert.Contains("Firma: Muster GmbH", lZweitesInfo.Controls["txtInfo"].Text);
+            lFenster.Dispose();
         }
     }
 }

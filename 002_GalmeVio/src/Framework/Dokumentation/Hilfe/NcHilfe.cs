@@ -57,6 +57,16 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
             mHilfeEventHandler = new HelpEventHandler(HilfeEventHandlerMethode);
         }
 
+        /// <summary>
+        /// Delegiert die F1-Anfragen eines Steuerelements an die Hilfe, auch wenn es erneut
+        /// erzeugt wird (beim erneuten Zeigen eines Fensters) nur einmal.
+        /// </summary>
+        internal static void HilfeAnmelden(Control pControl)
+        {
+            pControl.HelpRequested -= NcEnvironment.Hilfe.HilfeEventHandler;
+            pControl.HelpRequested += NcEnvironment.Hilfe.HilfeEventHandler;
+        }
+
         public void HilfeEventHandlerMethode(object pSender, HelpEventArgs pHelpEventArgs)
         {
             if (pSender == null || pHelpEventArgs == null)
@@ -107,9 +117,16 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
 
             // For example, the ID "T_1437" becomes "t_1437.html" under the base address.
             lURLString = string.Format("{0}/{1}.html", NcEnvironment.ProgrammEinstellungen.HilfeURL, lURLString);
+            URLAufrufen(lURLString);
+        }
 
+        /// <summary>
+        /// Öffnet eine Webadresse im Browser des Systems.
+        /// </summary>
+        internal static void URLAufrufen(string pURL)
+        {
             // Unter Unix (Mono) übergibt xdg-open die Adresse an den Browser des Systems.
-            var lGoToURL = Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", lURLString) : new System.Diagnostics.ProcessStartInfo(lURLString);
+            var lGoToURL = Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", pURL) : new System.Diagnostics.ProcessStartInfo(pURL);
             // Starting a process with a URL makes the shell open it in the default browser.
             System.Diagnostics.Process.Start(lGoToURL);
         }

@@ -46,14 +46,13 @@ namespace GalmeVio.Framework.Dokumentation.Info
 
         private void llSupportCenter_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Process.Start with a web address opens it in the default browser; llLink_LinkClicked
-            // works the same way.
-            Process.Start("http://support.vendor.example");
+            // Opens the web address in the default browser; llLink_LinkClicked works the same way.
+            NcHilfe.URLAufrufen("http://support.vendor.example");
         }
 
         private void llLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.vendor.example");
+            NcHilfe.URLAufrufen("http://www.vendor.example");
         }
 
         public void ZeigeDaten(Dictionary<string, string> pInfoKundenSystemDaten, Dictionary<string, Dictionary<string, string>> pModulInfos)
@@ -69,8 +68,10 @@ namespace GalmeVio.Framework.Dokumentation.Info
         
         private void NcInfoView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding instead keeps the form and its controls alive, so
-            // the window can be reopened without rebuilding it.
+            // Modal gezeigt schließt das Fenster normal: es wird dabei nur verborgen, nicht
+            // freigegeben, und gibt sein Hauptfenster wieder frei (unter Mono nicht nach Hide()).
+            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben.
+            if (Modal) return;
             e.Cancel = true;
             Hide();
         }

@@ -102,8 +102,10 @@ namespace GalmeVio.Framework.Dokumentation.Ticket
 
         private void NcInfoView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding instead keeps the form and its controls alive for
-            // the next time it is shown.
+            // Modal gezeigt schließt das Fenster normal: es wird dabei nur verborgen, nicht
+            // freigegeben, und gibt sein Hauptfenster wieder frei (unter Mono nicht nach Hide()).
+            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben.
+            if (Modal) return;
             e.Cancel = true;
             FormSchliesen();
         }
@@ -113,7 +115,7 @@ namespace GalmeVio.Framework.Dokumentation.Ticket
         /// </summary>
         private void FormSchliesen()
         {
-            Hide();
+            if (Modal) Close(); else Hide();
         }
 
         /// <summary>

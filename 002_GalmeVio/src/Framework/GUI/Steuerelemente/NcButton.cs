@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
 {
@@ -89,6 +90,9 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 			// weitere Funktionen nicht im Designmodus aufrufen
 			if (this.DesignMode)
 				return;
+
+			// Hilfeanfrage an Hilfeklasse delegieren
+			NcHilfe.HilfeAnmelden(this);
 
 			// ToolTip nur anlegen, wenn der Designer einen Text gesetzt hat
 			if (!string.IsNullOrEmpty(mToolTipText))

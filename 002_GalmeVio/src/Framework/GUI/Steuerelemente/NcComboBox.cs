@@ -7,6 +7,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
 {
@@ -81,6 +82,14 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		#endregion
 
 		#region Methoden
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+
+			// Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+			if (!DesignMode) NcHilfe.HilfeAnmelden(this);
+		}
 
 		/// <summary>
 		/// Gibt den ausgewählten Enum-Wert zurück (null, wenn nichts ausgewählt ist).

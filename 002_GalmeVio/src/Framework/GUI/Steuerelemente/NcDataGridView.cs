@@ -14,6 +14,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Common.TOs;
 using GalmeVio.Framework.General.Attribute;
 
@@ -67,6 +68,14 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		#endregion
 
 		#region Methoden
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+
+			// Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+			if (!DesignMode) NcHilfe.HilfeAnmelden(this);
+		}
 
 		/// <summary>
 		/// Bindet die TOs als Datensätze an das Grid.

@@ -4,6 +4,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
 {
@@ -41,6 +42,18 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		public NcRadioButton(IContainer container)
 		{
 			container.Add(this);
+		}
+
+		#endregion
+
+		#region Methoden
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+
+			// Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+			if (!DesignMode) NcHilfe.HilfeAnmelden(this);
 		}
 
 		#endregion

@@ -11,6 +11,7 @@ using GalmeVio.Common;
 using GalmeVio.Common.Framework;
 using GalmeVio.Common.Framework.GUI;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.General;
 using GalmeVio.Framework.General.RechteVerwaltung;
 
@@ -284,7 +285,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 
 			// Help requests go to the shared help handler; this line is reached only outside
 			// design mode.
-			HelpRequested += NcEnvironment.Hilfe.HilfeEventHandler;
+			NcHilfe.HilfeAnmelden(this);
 		}
 		#endregion
 	}

@@ -8,6 +8,7 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Common.TKs;
 using GalmeVio.Framework.Filter.TKProp;
@@ -60,6 +61,14 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		#endregion
 
 		#region Methoden
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+
+			// Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+			if (!DesignMode) NcHilfe.HilfeAnmelden(this);
+		}
 
 		/// <summary>
 		/// Zeigt die Typklassen der TkProp (null: keine).

@@ -8,6 +8,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 
 using GalmeVio.Common.Framework;
 using GalmeVio.Framework.General;
@@ -214,7 +215,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 			}
 
 			// Hilfeanfrage an Hilfeklasse delegieren
-			this.HelpRequested += NcEnvironment.Hilfe.HilfeEventHandler;
+			NcHilfe.HilfeAnmelden(this);
 		}
 		
 		protected override void OnLostFocus(EventArgs e)

@@ -5,6 +5,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
 {
@@ -26,6 +27,18 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		/// </summary>
 		[Browsable(true), Category("GalmeVio"), Description("Legt die IDs fest unter denen die Embedded-Hilfe gesucht wird.")]
 		public String[] EmbeddedHelpIDs { get; set; }
+
+		#endregion
+
+		#region Methoden
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+
+			// Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+			if (!DesignMode) NcHilfe.HilfeAnmelden(this);
+		}
 
 		#endregion
 	}

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using GalmeVio.Framework.Dokumentation.Hilfe;
 using GalmeVio.Framework.GUI.Steuerelemente.ValidierungsItems;
 
 namespace GalmeVio.Framework.GUI.Steuerelemente
@@ -45,6 +46,14 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
         #endregion
 
         #region Methoden
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+
+            // Hilfeanfrage an Hilfeklasse delegieren, nicht im Designmodus
+            if (!DesignMode) NcHilfe.HilfeAnmelden(this);
+        }
+
         /// <summary>
         /// Entfernt alle Zeilen und Spalten.
         /// </summary>
