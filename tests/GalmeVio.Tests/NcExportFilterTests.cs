@@ -188,16 +188,19 @@ namespace GalmeVio.Tests
 
             Klicken(lAnsicht, "Buchungen abrufen");
             Assert.Equal(2, Grid(lAnsicht).RowCount);
+            Grid(lAnsicht).Rows[0].Cells["Auswahl"].Value = false;
             Klicken(lAnsicht, "Aufträge zuordnen");
-            Assert.Equal(new[] { "5001", "5002" }, Spalte(Grid(lAnsicht), "Auftrags-Nr."));
+            Assert.Equal(new[] { "", "5002" }, Spalte(Grid(lAnsicht), "Auftrags-Nr."));
+            Assert.Equal(new[] { "False", "True" }, Spalte(Grid(lAnsicht), "Auswahl"));
             Assert.Empty(Ziel("Buchungen"));
             Klicken(lAnsicht, "Zuordnung aufheben");
             Assert.All(Spalte(Grid(lAnsicht), "Auftrags-Nr."), n => Assert.Equal("", n));
+            Assert.Equal(new[] { "False", "True" }, Spalte(Grid(lAnsicht), "Auswahl"));
             Klicken(lAnsicht, "Aufträge zuordnen");
             Klicken(lAnsicht, "Buchungen übertragen");
 
-            Warten(() => Log().Contains("2 von 2 Buchungen wurden importiert."));
-            Assert.Equal(new[] { "5001", "5002" }, Ziel("Buchungen").Select(s => s.Split(';')[1]));
+            Warten(() => Log().Contains("1 von 1 Buchungen wurden importiert."));
+            Assert.Equal(new[] { "5002" }, Ziel("Buchungen").Select(s => s.Split(';')[1]));
         }
 
         /// <summary>

@@ -82,6 +82,12 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		/// </summary>
 		public void SetTOsAsDataSource(NiTo[] pTOs)
 		{
+			// TOs, die schon angezeigt waren (z. B. nach dem Zuordnen), behalten ihre Auswahl.
+			Dictionary<object, object> lAuswahlVorher = new Dictionary<object, object>();
+			DataTable lVorher = DataSource as DataTable;
+			if (lVorher != null && lVorher.Columns.Contains(AUSWAHL))
+				foreach (DataRow lReihe in lVorher.Rows)
+					lAuswahlVorher[lReihe[TO]] = lReihe[AUSWAHL];
 			DataTable lTabelle = new DataTable();
 			if (DatensatzAuswahl)
 				lTabelle.Columns.Add(AUSWAHL, typeof(bool));
@@ -97,8 +103,9 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 			for (int i = 0; i < pTOs.Length; i++)
 			{
 				DataRow lReihe = lTabelle.NewRow();
+				object lAuswahl;
 				if (DatensatzAuswahl)
-					lReihe[AUSWAHL] = DatensatzAuswahlStandardwert;
+					lReihe[AUSWAHL] = lAuswahlVorher.TryGetValue(pTOs[i], out lAuswahl) ? lAuswahl : DatensatzAuswahlStandardwert;
 				if (Nummerierung)
 					lReihe[NUMMER] = i + 1;
 				lReihe[TO] = pTOs[i];
