@@ -88,8 +88,7 @@ namespace GalmeVio.Tests
 
             Assert.Equal(new[] { "a", "b" }, Wurzeln(lModel.DokumenteEinlesen()));
             lModel.DateiControllerKonfiguration.TriggerDateienVerwenden = true;
-            // Beim Lesen von WebDAV wertet das Model keine Trigger-Dateien aus.
-            Assert.Equal(pArt == WebDAV ? new[] { "a", "b" } : new[] { "a" }, Wurzeln(lModel.DokumenteEinlesen()));
+            Assert.Equal(new[] { "a" }, Wurzeln(lModel.DokumenteEinlesen()));
         }
 
         [Theory, InlineData(Lokal), InlineData(FTP), InlineData(WebDAV)]
@@ -103,6 +102,34 @@ namespace GalmeVio.Tests
 
             Assert.DoesNotContain("out.xml", Dateien(lModel, ""));
             Assert.Matches(@"^out-\d{14}\.xml$", Dateien(lModel, "sicherung").Single());
+        }
+
+        [Theory, InlineData(Lokal), InlineData(FTP), InlineData(WebDAV)]
+        public void MitTriggerWerdenDokumentUndTriggerQuittiertGesichertUndAlsFehlerhaftVerschoben(NeDateiVerbindungsArten pArt)
+        {
+            NcDateiConnectorModel lModel = Model(pArt);
+            NcDateiConnectorKonfiguration lKonfiguration = lModel.DateiControllerKonfiguration;
+            lKonfiguration.TriggerDateienVerwenden = lKonfiguration.TriggerDateienSichern = true;
+            lKonfiguration.FehlerVerzeichnis = Pfad(lModel, "fehler");
+            lModel.DokumenteSchreiben("<a/>");
+            lModel.DokumenteSchreiben("<b/>");
+            List<NiDokument> lDokumente = lModel.DokumenteEinlesen();
+
+            lModel.DokumentQuittieren(lDokumente.Single(d => d.XmlDokument.DocumentElement.Name == "a"));
+            Assert.Equal(new[] { "out1.xml", "out1.xml.trg" }, Dateien(lModel, ""));
+            lKonfiguration.SicherungsVerzeichnis = Pfad(lModel, "sicherung");
+            lModel.DokumentQuittieren(lDokumente.Single(d => d.XmlDokument.DocumentElement.Name == "b"));
+            Assert.Empty(Dateien(lModel, ""));
+            List<String> lSicherung = Dateien(lModel, "sicherung");
+            Assert.Matches(@"^out1-\d{14}\.xml$", lSicherung[0]);
+            Assert.Equal(new[] { lSicherung[0], lSicherung[0] + ".trg" }, lSicherung);
+
+            lModel.DokumenteSchreiben("kein XML");
+            Assert.Throws<NexXMLException>(() => lModel.DokumenteEinlesen());
+            Assert.Empty(Dateien(lModel, ""));
+            List<String> lFehler = Dateien(lModel, "fehler");
+            Assert.Matches(@"^out-\d{14}\.xml$", lFehler[0]);
+            Assert.Equal(new[] { lFehler[0], lFehler[0] + ".log", lFehler[0] + ".trg" }, lFehler);
         }
 
         [Theory, InlineData(Lokal), InlineData(FTP), InlineData(WebDAV)]

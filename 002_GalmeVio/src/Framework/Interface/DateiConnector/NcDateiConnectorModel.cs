@@ -290,6 +290,14 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             }
                         }
 
+                        // Wie im FTP-Zweig gelten mit Trigger-Dateien nur die Dokumente, zu denen
+                        // eine Trigger-Datei (Muster plus Endung) vorhanden ist.
+                        if (DateiControllerKonfiguration.TriggerDateienVerwenden)
+                        {
+                            List<String> lTriggerDateiNamen = lWebDAV.DateienAuflisten(lWebDAVVerzeichnis, string.Format("{0}{1}", DateiControllerKonfiguration.DateiNamenMuster, DateiControllerKonfiguration.TriggerDateiNamenEndung));
+                            lDateinamenErgebnisliste = lDateinamenErgebnisliste.Where(d => lTriggerDateiNamen.Contains(d + DateiControllerKonfiguration.TriggerDateiNamenEndung)).ToList();
+                        }
+
                         foreach (String lDateinamenSuchfilter in lDateinamenErgebnisliste)
                         {
                             // The directory URL gets a trailing slash before the file name is
@@ -297,6 +305,10 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             String lDokumentenUrl = string.Format("{0}/", lWebDAVVerzeichnis);
                             lDokumentenUrl = NcFile.URLCombine(lDokumentenUrl, lDateinamenSuchfilter);
                             String lDokumentenLokalePfad = System.IO.Path.Combine(NcEnvironment.TempVerzeichnis, lDateinamenSuchfilter);
+
+                            // Trigger-Datei holen
+                            if (DateiControllerKonfiguration.TriggerDateienVerwenden)
+                                lWebDAV.DownloadDatei(lDokumentenUrl + DateiControllerKonfiguration.TriggerDateiNamenEndung, lDokumentenLokalePfad + DateiControllerKonfiguration.TriggerDateiNamenEndung);
 
                             // Each file is downloaded under its own name into the temp directory,
                             // and the NcDokument below refers to that local path.
@@ -1260,6 +1272,10 @@ namespace GalmeVio.Framework.Interface.DateiConnector
             lDokumentenUrl = NcFile.URLCombine(lDokumentenUrl, pDateiName);
 
             pWebDAVClient.DateiLoeschen(lDokumentenUrl);
+
+            // Trigger-Datei auf dem WebDAV-Server löschen, wie bei FTP
+            if (pTriggerDateieVerwenden)
+                pWebDAVClient.DateiLoeschen(string.Format("{0}{1}", lDokumentenUrl, pTriggerDateiNamenEndung));
         }
 
         /// <summary>
