@@ -94,7 +94,7 @@ namespace GalmeVio.Tests
             Assert.Throws<NexException>(() => NcWaehrungsHelper.BruttoNettoWerteBerechnen(lGebuehr, null, ref lBrutto, ref lNetto, ref lSatz));
 
             lGebuehr.Tk.GebuehrBrutto = NeToMemberStatus.Leer;
-            Assert.Throws<NexException>(() => NcWaehrungsHelper.BruttoNettoWerteBerechnen(lGebuehr, 19, ref lBrutto, ref lNetto, ref lSatz));
+            Assert.Equal("Es muss der Brutto- oder der Nettopreis gesetzt sein.", Assert.Throws<NexException>(() => NcWaehrungsHelper.BruttoNettoWerteBerechnen(lGebuehr, 19, ref lBrutto, ref lNetto, ref lSatz)).Message);
         }
 
         [Fact]

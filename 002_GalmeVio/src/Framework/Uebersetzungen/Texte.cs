@@ -35,7 +35,7 @@ namespace GalmeVio.Framework.Uebersetzungen
         public const String ID_93 = "Für die Währung '{0}' ist kein Umrechnungskurs hinterlegt.";
         public const String ID_94 = "Der Umrechnungskurs für die Währung '{0}' konnte nicht ermittelt werden: {1}";
         public const String ID_95 = "Es müssen mindestens zwei der Werte Brutto, Netto und Steuersatz gesetzt sein.";
-        public const String ID_96 = "Die Werte Brutto, Netto und Steuersatz passen nicht zueinander.";
+        public const String ID_96 = "Es muss der Brutto- oder der Nettopreis gesetzt sein.";
         public const String ID_98 = "Es wurde kein Absender angegeben.";
         public const String ID_99 = "Es wurde kein Empfänger angegeben.";
         public const String ID_100 = "Es wurde kein Betreff angegeben.";
