@@ -24,6 +24,14 @@ namespace GalmeVio.Tests
     public class NcTextKonfiguratorTests
     {
         /// <summary>
+        /// Die Konfiguratoren laufen im gestarteten Programm (F1-Hilfe ihrer Steuerelemente).
+        /// </summary>
+        public NcTextKonfiguratorTests()
+        {
+            NcTestUmgebung.Starten();
+        }
+
+        /// <summary>
         /// Ein Tk, dessen Feld Strasse den Anzeigenamen "Straße" trägt.
         /// </summary>
         public class NcTkPerson : NiTk
