@@ -36,18 +36,23 @@ namespace GalmeVio.Tests
         /// <summary>
         /// Zeigt die Seite des Vorgangs auf der Seite Konfiguration, gibt die Werte ein und speichert.
         /// </summary>
-        private static NcBilderManagerIE SeiteAusfuellen(String pPasswort)
+        private static NcBilderManagerIE SeiteAusfuellen(String pPasswort, Boolean pMitConnector = true)
         {
             NcHauptfenster lFenster = NcTestUmgebung.Starten();
             lFenster.Show();
             NcTestVorgang lVorgang = new NcTestVorgang { VorgangsID = 17, Bezeichnung = "Shop" };
-            NcBilderManagerIE lSeite = new NcBilderManagerIE(new NcPHPConnectorController(lVorgang), lVorgang) { FilterKategorie = "Shop", Name = "Bildermanager" };
+            NcBilderManagerIE lSeite = new NcBilderManagerIE(pMitConnector ? new NcPHPConnectorController(lVorgang) : null, lVorgang) { FilterKategorie = "Shop", Name = "Bildermanager" };
             NcEnvironment.Konfiguration.EinstellungHinzufuegen(lSeite);
             TreeView lBaum = (TreeView)NcEnvironment.Konfiguration.Controls.Find("tvSeiten", false)[0];
             lBaum.SelectedNode = lBaum.Nodes["Shop"].Nodes["Bildermanager"];
 
             Eingeben(lSeite, "txtBilderOrdner", "bilder/artikel");
             Eingeben(lSeite, "txtBilderURL", "https://shop.example/bilder/");
+            if (!pMitConnector)
+            {
+                ((Button)lSeite.Controls.Find("btnSpeichern", true)[0]).PerformClick();
+                return lSeite;
+            }
             Eingeben(lSeite, "txtURL", NcPHPConnectorTests.URL);
             Eingeben(lSeite, "txtBenutzer", "galmevio");
             Eingeben(lSeite, "txtPasswort", pPasswort);
@@ -66,6 +71,14 @@ namespace GalmeVio.Tests
             Assert.Equal("https://shop.example/bilder/", lGespeichert.BilderURL);
             Assert.Equal(NcPHPConnectorTests.URL, new NcPropPHPConnector(lSeite.Vorgang).URL);
             Assert.Equal(NeEinstellungenStatus.Erledigt, lSeite.Status);
+        }
+
+        [Fact]
+        public void SeiteOhneConnectorLaesstSichZeigenUndSpeichern()
+        {
+            NcBilderManagerIE lSeite = SeiteAusfuellen(null, false);
+
+            Assert.Equal("bilder/artikel", new NcPropBilderManager(lSeite.Vorgang).BilderOrdner);
         }
 
         [Fact]

@@ -65,6 +65,28 @@ namespace GalmeVio.Tests
             Assert.IsType<NcDateiConnectorViewContainer>(lController.KonfigurationsView.Parent);
         }
 
+        private class NcTestController : NcDateiConnectorController
+        {
+            public NcTestController(NcDateiConnectorKonfiguration pKonfiguration) : base(new NcHauptMenueTests.NcTestVorgang { VorgangsID = 83 }, pKonfiguration) { }
+            public void ModelErsetzen(NcDateiConnectorModel pModel) { Model = pModel; }
+        }
+
+        [Fact]
+        public void NachDemErsetzenDesModelsSpeichertNurDasNeue()
+        {
+            NcTestUmgebung.Starten();
+            NcDateiConnectorKonfiguration lAlt = new NcDateiConnectorKonfiguration(), lNeu = new NcDateiConnectorKonfiguration();
+            NcTestController lController = new NcTestController(lAlt);
+            Control lView = lController.KonfigurationsView;
+            lController.ModelErsetzen(new NcDateiConnectorModel(new NcHauptMenueTests.NcTestVorgang { VorgangsID = 84 }, lNeu, false));
+
+            lView.Controls.Find("txtFTPServer", true)[0].Text = "ftp.neu.example";
+            lController.EinstellungenSpeichern();
+
+            Assert.Equal("ftp.neu.example", lNeu.FTPServer);
+            Assert.NotEqual("ftp.neu.example", lAlt.FTPServer);
+        }
+
         [Theory, InlineData(Lokal), InlineData(FTP), InlineData(WebDAV)]
         public void DokumenteSchreibenNimmtDenNaechstenFreienNamenUndSchreibtTrigger(NeDateiVerbindungsArten pArt)
         {
@@ -97,11 +119,17 @@ namespace GalmeVio.Tests
             NcDateiConnectorModel lModel = Model(pArt);
             lModel.DateiControllerKonfiguration.SicherungsVerzeichnis = Pfad(lModel, "sicherung");
             lModel.DokumenteSchreiben("<a/>");
+            List<NiDokument> lDokumente = lModel.DokumenteEinlesen();
+            // Nicht beendete Verbindungen früherer Tests werden vorher freigegeben.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            int lFTPVerbindungen = OffeneFTPVerbindungen();
 
-            lModel.DokumentQuittieren(lModel.DokumenteEinlesen().Single());
+            lModel.DokumentQuittieren(lDokumente.Single());
 
             Assert.DoesNotContain("out.xml", Dateien(lModel, ""));
             Assert.Matches(@"^out-\d{14}\.xml$", Dateien(lModel, "sicherung").Single());
+            Assert.True(OffeneFTPVerbindungen() <= lFTPVerbindungen);
         }
 
         [Theory, InlineData(Lokal), InlineData(FTP), InlineData(WebDAV)]
@@ -225,6 +253,14 @@ namespace GalmeVio.Tests
             lFTP.Verbinden("127.0.0.1", "galmevio", "galmevio");
             try { pAktion(lFTP); }
             finally { lFTP.VerbindungBeenden(); }
+        }
+
+        /// <summary>
+        /// Die offenen Verbindungen dieses Rechners zum FTP-Server (Port 21).
+        /// </summary>
+        private static int OffeneFTPVerbindungen()
+        {
+            return System.IO.File.ReadAllLines("/proc/net/tcp").Skip(1).Select(z => z.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Count(t => t[2].EndsWith(":0015") && t[3] == "01");
         }
 
         private static WebClient NeuerWebClient()

@@ -68,6 +68,25 @@ namespace GalmeVio.Tests
             }
         }
 
+        [Fact]
+        public void GepackteAnlageAusDemTempOrdnerBleibtErhalten()
+        {
+            NcTestUmgebung.NeueEinstellungen();
+            String lAnlage = Path.Combine(NcEnvironment.TempVerzeichnis, "export-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(lAnlage, "Export 4711");
+            using (NcTestSmtpServer lServer = new NcTestSmtpServer())
+            {
+                NcEmail lEmail = new NcEmail(new NcEmailKonto()) { Betreff = "Export", AnlagenPacken = true };
+                lEmail.Empfaenger.Add("kunde@test.example");
+                lEmail.Anlagen.Add(lAnlage);
+
+                lEmail.Senden();
+
+                Assert.NotNull(lServer.NaechsteMail());
+                Assert.Equal("Export 4711", File.ReadAllText(lAnlage));
+            }
+        }
+
         [Theory]
         [InlineData("", "kunde@test.example", "Belege", Texte.ID_98)]
         [InlineData("programm@test.example", null, "Belege", Texte.ID_99)]

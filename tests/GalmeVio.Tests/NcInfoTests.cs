@@ -1,11 +1,12 @@
 /*
  * Issue 4: Info- und Ticket-Fenster aus der Menüleiste: Systemdaten anzeigen, Beschreibung mit der
  * Logdatei an den Support senden, leere Beschreibung ablehnen; nach dem Schließen ist das
- * Hauptfenster wieder bedienbar (Issue 19).
+ * Hauptfenster wieder bedienbar (Issue 19), und die verborgenen Fenster halten das Beenden nicht auf.
  */
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GalmeVio.Framework.Dokumentation.Info;
@@ -110,11 +111,11 @@ namespace GalmeVio.Tests
         {
             NcHauptfenster lFenster = Starten();
             ToolStripItemCollection lHilfe = ((ToolStripMenuItem)((MenuStrip)lFenster.Menueleiste.Control).Items[0]).DropDownItems;
-            Form lErstesInfo = null, lZweitesInfo = null;
+            Form lErstesInfo = null, lZweitesInfo = null, lTicket = null;
             NcTestFenster.BeimNaechsten(f => { lErstesInfo = f; f.Close(); });
             lHilfe[0].PerformClick();
             Assert.True(lFenster.Enabled);
-            NcTestFenster.BeimNaechsten(f => ((Button)f.Controls["btnAbbrechen"]).PerformClick());
+            NcTestFenster.BeimNaechsten(f => { lTicket = f; ((Button)f.Controls["btnAbbrechen"]).PerformClick(); });
             lHilfe[1].PerformClick();
             Assert.True(lFenster.Enabled);
             NcTestFenster.BeimNaechsten(f => { lZweitesInfo = f; f.Close(); });
@@ -123,6 +124,13 @@ namespace GalmeVio.Tests
             Assert.True(lFenster.Enabled);
             Assert.Same(lErstesInfo, lZweitesInfo);
             Assert.Contains("Firma: Muster GmbH", lZweitesInfo.Controls["txtInfo"].Text);
+            // Beim Beenden des Programms halten die verborgenen Fenster es nicht auf.
+            foreach (Form tVerborgen in new[] { lZweitesInfo, lTicket })
+            {
+                FormClosingEventArgs lBeenden = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tVerborgen, new Object[] { lBeenden });
+                Assert.False(lBeenden.Cancel);
+            }
             lFenster.Dispose();
         }
     }

@@ -131,6 +131,24 @@ namespace GalmeVio.Tests
         }
 
         [Fact]
+        public void NachAbbrechenUndSpeichernFragtEineWeitereAenderungWieder()
+        {
+            NcKonfiguration lKonfiguration = KonfigurationZeigen();
+            MaskedTextBox lTimeout = Steuerelement<MaskedTextBox>(lKonfiguration, "mtxtTimeoutSekunden");
+            lTimeout.Text = "50";
+            Antworten(DialogResult.Cancel);
+            SeiteWaehlen(lKonfiguration, "Währungen");
+            Steuerelement<Button>(lKonfiguration, "btnSpeichern").PerformClick();
+
+            lTimeout.Text = "55";
+            Antworten(DialogResult.Yes);
+            SeiteWaehlen(lKonfiguration, "Währungen");
+
+            Assert.Equal("Währungen", GewaehlteSeite(lKonfiguration));
+            Assert.Equal(55, NcEnvironment.ProgrammEinstellungen.VerbindungsTimeOut);
+        }
+
+        [Fact]
         public void LeererTimeoutWirdGeloggtUndNichtGespeichert()
         {
             NcKonfiguration lKonfiguration = KonfigurationZeigen();

@@ -31,9 +31,10 @@ namespace GalmeVio.Tests
             Assert.Equal("CY", NcLaenderInfo.KFZKennzeichenErmitteln(lZypern));
             Assert.Equal("A", NcLaenderInfo.KFZKennzeichenErmitteln(NcLaenderInfo.GetRegionInfoDurchISOLandNamen("de-AT")));
             Assert.Equal("CH", NcLaenderInfo.GetRegionInfoDurchThreeLetterISOLandNamen("che").RegionInfo.TwoLetterISORegionName);
-            Assert.Equal(27, NcLaenderInfo.EULaender.Count);
+            Assert.Equal(28, NcLaenderInfo.EULaender.Count);
             Assert.True(NcLaenderInfo.IstLandEinEUDrittland(new RegionInfo("CH")));
             Assert.False(NcLaenderInfo.IstLandEinEUDrittland(lZypern));
+            Assert.False(NcLaenderInfo.IstLandEinEUDrittland(new RegionInfo("HR")));
             Assert.Equal(NcLaenderInfo.Laender.Count, NcLaenderInfo.LaenderListe.Count);
         }
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Xml;
 using GalmeVio.Common.Enumerations;
 using GalmeVio.Framework.General.Exceptions;
 using GalmeVio.Framework.Interface.PHPConnector;
@@ -41,16 +42,29 @@ namespace GalmeVio.Tests
         public void SQLAbfrageLiefertReihenMitGebundenenParametern()
         {
             NcPHPConnector lConnector = Connector(pGZip: true);
-            lConnector.SQLAnweisung = "SELECT ? AS name, ? + 1 AS zahl, NULL AS leer";
+            lConnector.SQLAnweisung = "SELECT ? AS name, ? + 1 AS zahl, NULL AS leer, 1 AS `»Maß«`";
             lConnector.ParameterHinzufuegen("name", "Müller & Söhne");
             lConnector.ParameterHinzufuegen("zahl", 41);
 
             DataTable lTabelle = lConnector.SQLAbfrageAusfuehren();
 
-            Assert.Equal(new[] { "name", "zahl", "leer" }, lTabelle.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { "name", "zahl", "leer", "»Maß«" }, lTabelle.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("Müller & Söhne", lTabelle.Rows[0]["name"]);
             Assert.Equal("42", lTabelle.Rows[0]["zahl"]);
             Assert.Equal(DBNull.Value, lTabelle.Rows[0]["leer"]);
+        }
+
+        [Fact]
+        public void ZelleMitBase64NullIstKlartext()
+        {
+            NcMySQLAnfrage lAnfrage = (NcMySQLAnfrage)Connector().NeueMySQLAnfrage(NeSQLAbfrageTyp.Abfrage);
+            XmlDocument lAntwort = new XmlDocument();
+            lAntwort.LoadXml("<Ergebnis><Erfolgreich>1</Erfolgreich><AnzahlReihen>1</AnzahlReihen><SpaltenNamenListe><SpaltenName>a</SpaltenName></SpaltenNamenListe>"
+                + "<ReihenListe><Reihe><SpaltenListe><Spalte base64=\"0\">klar</Spalte></SpaltenListe></Reihe></ReihenListe></Ergebnis>");
+
+            lAnfrage.ErgebnisEinlesen(lAntwort.DocumentElement);
+
+            Assert.Equal("klar", ((NiMySQLAbfrageErgebnis)lAnfrage.Ergebnis).Tabelle.Rows[0]["a"]);
         }
 
         [Fact]

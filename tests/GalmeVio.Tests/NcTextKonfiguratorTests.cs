@@ -111,6 +111,8 @@ namespace GalmeVio.Tests
         {
             List<NiTk> lVariablen = new List<NiTk> { new NcTkAdresse { Ort = NeToMemberStatus.Sichtbar } };
             NcTextKonfiguratorController lController = new NcTextKonfiguratorController(lVariablen, null, true);
+            Boolean lGeaendert = false;
+            lController.TextChanged += (s, e) => lGeaendert = true;
             EventHandler lBeiLeerlauf = null;
             lBeiLeerlauf = (s, e) =>
             {
@@ -128,6 +130,7 @@ namespace GalmeVio.Tests
             NcTextKette lKette = lController.ErstelleTextKette();
             NcTextKonfiguratorController lGeladen = new NcTextKonfiguratorController(lVariablen, lController.ErstelleTextKetteSerialisiert(), false);
 
+            Assert.True(lGeaendert);
             Assert.Equal(12, lKette.MaximaleLaenge);
             Assert.Equal(2, lKette.Attribute.Count);
             Assert.Equal("Ort: #Adresse->Ort#", Suche<RichTextBox>(lGeladen.View).Text);

@@ -124,14 +124,16 @@ namespace GalmeVio.Filter.Artikel
         protected void ArtikelAbgerufen(List<NiToArtikel> pArtikelTos)
         {
             // With no subscriber the fetched articles are dropped without an exception, unlike the
-            // customer view's raise calls, which have no such check.
-            if (this.artikelAbgerufenHandler == null)
+            // customer view's raise calls, which have no such check. The handler is read once, so
+            // an unsubscribe on another thread cannot empty it between check and call.
+            NdArtikelAbgerufen lHandler = this.artikelAbgerufenHandler;
+            if (lHandler == null)
                 return;
 
             // Handlers run one after another on the thread that called ArtikelAbgerufen; if that
             // is not the UI thread, a subscribing view must move its control updates to the UI
             // thread itself, as SetGridSource does in the customer view.
-            artikelAbgerufenHandler(pArtikelTos);
+            lHandler(pArtikelTos);
         }
 
         #endregion

@@ -308,7 +308,6 @@ namespace GalmeVio.Filter.Artikel
                 // each one.
                 dgvDaten.SuspendLayout();
                 dgvDaten.SetTOsAsDataSource(pArtikelTos.ToArray());
-                dgvDaten.ResumeLayout();
             }
             catch (Exception exceptXcpt)
             {
@@ -316,6 +315,10 @@ namespace GalmeVio.Filter.Artikel
                 // status display.
                 NcEnvironment.Log.Error(exceptXcpt, Model.ExportFilter.Automatisiert, Texte.ID_19,
                                         exceptXcpt.Message);
+            }
+            finally
+            {
+                dgvDaten.ResumeLayout();
             }
         }
 

@@ -1,6 +1,6 @@
 /*
  * Windows Forms window that hosts the WPF marketplace in an ElementHost and hides instead of
- * disposing when it is closed.
+ * disposing when the user closes it.
  */
 using System.Windows.Controls;
 using System.Windows.Forms;
@@ -20,7 +20,9 @@ namespace GalmeVio.Framework.Apps
 
         private void NcAppManagerMarktplatzHost_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the hosted WPF control alive; the form only hides.
+            // Cancelling the close keeps the hosted WPF control alive; the form only hides. Exiting
+            // the application or the system closes it normally.
+            if (e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None) return;
             e.Cancel = true;
             Hide();
         }

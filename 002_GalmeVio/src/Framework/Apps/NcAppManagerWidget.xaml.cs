@@ -36,9 +36,9 @@ namespace GalmeVio.Framework.Apps
 
         private void NcBaseWidget_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            // A new host is built on every mouse press, not reused.
-            var marktplatzHost = new NcAppManagerMarktplatzHost(mWidgetContainerSeite);
-            marktplatzHost.ShowDialog(mWidgetContainerSeite.WidgetContainer.ParentControl);
+            // A new host is built on every mouse press, not reused, and released once it is closed.
+            using (var marktplatzHost = new NcAppManagerMarktplatzHost(mWidgetContainerSeite))
+                marktplatzHost.ShowDialog(mWidgetContainerSeite.WidgetContainer.ParentControl);
         }
 
         private void NcBaseWidget_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)

@@ -268,10 +268,11 @@ namespace GalmeVio.Framework.General
 
                                 s.PutNextEntry(entry);
 
-                                // The file is copied into the temp directory under its own name
-                                // and read from the copy. The finally block deletes the copy even
-                                // when copying or reading fails.
-                                string anhangKopie = Path.Combine(NcEnvironment.TempVerzeichnis, new FileInfo(anhang).Name);
+                                // The file is copied into the temp directory under a name of its
+                                // own, so an attachment already lying there is neither copied onto
+                                // itself nor deleted, and read from the copy. The finally block
+                                // deletes the copy even when copying or reading fails.
+                                string anhangKopie = Path.Combine(NcEnvironment.TempVerzeichnis, Guid.NewGuid().ToString("N") + "-" + new FileInfo(anhang).Name);
                                 try
                                 {
                                     File.Copy(anhang, anhangKopie, true);

@@ -190,6 +190,7 @@ namespace GalmeVio.Framework.General
                 mEULaender.Add(new RegionInfo("BG")); 
                 mEULaender.Add(new RegionInfo("RO"));
                 mEULaender.Add(new RegionInfo("MT"));
+                mEULaender.Add(new RegionInfo("HR"));
             }
 
         }
@@ -384,9 +385,7 @@ namespace GalmeVio.Framework.General
             mKFZKennzeichen.Add("GB", "GB");
             mKFZKennzeichen.Add("GBG", "GG");
             mKFZKennzeichen.Add("GBJ", "JE");
-            // GB and GBM both map to GB, so the reverse lookup in KFZKennzeichenErmitteln can hit
-            // either one and returns whichever the enumeration yields first.
-            mKFZKennzeichen.Add("GBM", "GB");
+            mKFZKennzeichen.Add("GBM", "IM");
             mKFZKennzeichen.Add("GBZ", "GI");
             mKFZKennzeichen.Add("GCA", "GT");
             mKFZKennzeichen.Add("GEO", "GE");
@@ -465,7 +464,7 @@ namespace GalmeVio.Framework.General
             mKFZKennzeichen.Add("Q", "QA");
             mKFZKennzeichen.Add("RA", "AR");
             mKFZKennzeichen.Add("RB", "BW");
-            mKFZKennzeichen.Add("RC", "CN");
+            mKFZKennzeichen.Add("RC", "TW");
             mKFZKennzeichen.Add("RCA", "CF");
             mKFZKennzeichen.Add("RCB", "CG");
             mKFZKennzeichen.Add("RCH", "CL");
@@ -646,10 +645,16 @@ namespace GalmeVio.Framework.General
             #endregion
 
             // ggf. Test nach LCID
-            CultureInfo winCulutureInfo = new CultureInfo(pLandISO); // zB "DEU"
-            // The CultureInfo created just above is outside any try block, so a string that is not
-            // a known culture name ends the method with CultureNotFoundException instead of a
-            // NexException.
+            CultureInfo winCulutureInfo;
+            try
+            {
+                winCulutureInfo = new CultureInfo(pLandISO); // zB "DEU"
+            }
+            catch (CultureNotFoundException)
+            {
+                // A string that is not a known culture name ends the method with a NexException.
+                throw new NexException(String.Format(Texte.ID_147, pLandISO));
+            }
             RegionInfo countryInfo;
 
             #region Test 3

@@ -137,10 +137,11 @@ namespace GalmeVio.Framework.Diagnose.Logging
             }
 
             // Worked case: without the Erlaubt status a Debug entry is left out of the list, while
-            // Info, Warn, Error and Fatal entries are kept; with Erlaubt every entry is kept.
+            // Info, Warn, Error and Fatal entries are kept; with Erlaubt every entry is kept. Manual
+            // and automated runs log from different threads, so the adds are serialised.
             if (pLoggingEintrag.Level != NeLoggingLevel.Debug || mServiceMode.Value == NeRechteStatus.Erlaubt)
             {
-                mLoggingEintraege.Add(pLoggingEintrag);
+                lock (mLoggingEintraege) mLoggingEintraege.Add(pLoggingEintrag);
             }
         }
 
@@ -371,24 +372,25 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
         public void Debug(NiVorgang pVorgang, Exception pException, bool pAutomatisiert, object pMessage)
         {
+            Exception tNexException = pException;
             if (!(pException is NexException))
             {
                 if (pException != null)
                 {
-                    new NexException(pVorgang, pException.Message, pException);
+                    tNexException = new NexException(pVorgang, pException.Message, pException);
                 }
                 else
                 {
-                    new NexException(pVorgang, string.Empty, pException);
+                    tNexException = new NexException(pVorgang, string.Empty, pException);
                 }
             }
 
             if (!pAutomatisiert)
             {
-                mLogger.Debug(pMessage, pException);
+                mLogger.Debug(pMessage, tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Debug(pMessage, pException);
+            this.mLoggerAutomatisiert.Debug(pMessage, tNexException);
             return;
         }
 
@@ -944,24 +946,25 @@ namespace GalmeVio.Framework.Diagnose.Logging
 
         public void Fatal(NiVorgang pVorgang, Exception pException, bool pAutomatisiert, object pMessage)
         {
+            Exception tNexException = pException;
             if (!(pException is NexException))
             {
                 if (pException != null)
                 {
-                    new NexException(pVorgang, pException.Message, pException);
+                    tNexException = new NexException(pVorgang, pException.Message, pException);
                 }
                 else
                 {
-                    new NexException(pVorgang, string.Empty, pException);
+                    tNexException = new NexException(pVorgang, string.Empty, pException);
                 }
             }
 
             if (!pAutomatisiert)
             {
-                mLogger.Fatal(pMessage, pException);
+                mLogger.Fatal(pMessage, tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(pMessage, pException);
+            this.mLoggerAutomatisiert.Fatal(pMessage, tNexException);
             return;
         }
 
@@ -1007,24 +1010,25 @@ namespace GalmeVio.Framework.Diagnose.Logging
         /// <param name="args">Formattierungs-Parameter</param>
         public void Fatal(NiVorgang pVorgang, Exception pException, bool pAutomatisiert, string pMessage, params object[] pArgs)
         {
+            Exception tNexException = pException;
             if (!(pException is NexException))
             {
                 if (pException != null)
                 {
-                    new NexException(pVorgang, pException.Message, pException);
+                    tNexException = new NexException(pVorgang, pException.Message, pException);
                 }
                 else
                 {
-                    new NexException(pVorgang, string.Empty, pException);
+                    tNexException = new NexException(pVorgang, string.Empty, pException);
                 }
             }
 
             if (!pAutomatisiert)
             {
-                mLogger.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
+                mLogger.Fatal(NexException.Formatieren(pMessage, pArgs), tNexException);
                 return;
             }
-            this.mLoggerAutomatisiert.Fatal(NexException.Formatieren(pMessage, pArgs), pException);
+            this.mLoggerAutomatisiert.Fatal(NexException.Formatieren(pMessage, pArgs), tNexException);
             return;
         }
 

@@ -172,7 +172,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                     {
                         if (!string.IsNullOrEmpty(lEmbeddedHilfeID))
                         {
-                            if (!mEmbeddedHilfeTexte.ContainsKey(lEmbeddedHilfeID.ToLower())) return string.Empty;
+                            if (!mEmbeddedHilfeTexte.ContainsKey(lEmbeddedHilfeID.ToLower())) { lHilfeRichTextBox.Dispose(); return string.Empty; }
                             if (!string.IsNullOrEmpty(lHilfeRichTextBox.Text)) lHilfeRichTextBox.InsertTextAsRtf(string.Format("{0}", Environment.NewLine));
                             lHilfeRichTextBox.InsertRtf(mEmbeddedHilfeTexte[lEmbeddedHilfeID.ToLower()].GetHilfeRTF());                            
                         }
@@ -183,7 +183,9 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                     // Selecting everything first applies the Control background colour to the
                     // whole text, appended part included.
                     lHilfeRichTextBox.SelectionBackColor = SystemColors.Control;
-                    return lHilfeRichTextBox.Rtf;
+                    string lRtf = lHilfeRichTextBox.Rtf;
+                    lHilfeRichTextBox.Dispose();
+                    return lRtf;
                 
                 default:
                     // Any other output format yields an empty string.
@@ -201,6 +203,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
             // followed one level deep, and an entry without blocks contributes nothing.
             foreach (string lEmbeddedHilfeID in pEmbeddedHilfeIDs)
             {                
+                if (string.IsNullOrEmpty(lEmbeddedHilfeID)) continue;
                 lHilfeidLower = lEmbeddedHilfeID.ToLower();
                 if (!string.IsNullOrEmpty(lEmbeddedHilfeID) && mEmbeddedHilfeTexte.ContainsKey(lHilfeidLower))
                 {
@@ -251,7 +254,9 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                 lXMLDocument.XmlResolver = null;
                 lXMLDocument.LoadXml(lXMLString);
 
-                XmlNodeList lXMLNodeListHilfeTexte = lXMLDocument.GetElementsByTagName("HilfeText");
+                // Only the entries directly below the root; a HilfeText inside an entry is a
+                // reference block and is read below as one of that entry's blocks.
+                XmlNodeList lXMLNodeListHilfeTexte = lXMLDocument.DocumentElement.SelectNodes("HilfeText");
                 // A catalogue without HilfeText elements leaves the dictionary empty.
                 if (lXMLNodeListHilfeTexte == null || lXMLNodeListHilfeTexte.Count <= 0) return;
                 foreach (XmlNode lHilfeTextNode in lXMLNodeListHilfeTexte)
@@ -317,9 +322,18 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                 // pName is treated as a path relative to the help server's base address.
                 string lBildURL = NcFile.URLCombine(NcEnvironment.ProgrammEinstellungen.HilfeURL, pName);
                 System.IO.Stream lBildStream = lClient.OpenRead(lBildURL);
-                Bitmap lBild = new Bitmap(new Bitmap(lBildStream));
-                lBildStream.Flush();
-                lBildStream.Close();
+                Bitmap lBild;
+                try
+                {
+                    // The copy no longer needs the stream.
+                    using (Bitmap lGeladen = new Bitmap(lBildStream)) lBild = new Bitmap(lGeladen);
+                }
+                finally
+                {
+                    // Closed even when the data is no image.
+                    lBildStream.Close();
+                    lClient.Dispose();
+                }
                 
                 // Caches the download so later requests for the same name skip the network.
                 mEmbeddedHilfeBilder.Add(pName, lBild);

@@ -139,6 +139,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
             }
 
             mHilfeRTF = rtf.Rtf;
+            rtf.Dispose();
             return mHilfeRTF;
         }
         #endregion

@@ -5,7 +5,7 @@
  * Sending is delegated: the send button calls whatever handlers are attached to
  * LogEmailSendenEvent, passing the typed description. It then reports either success or the
  * failure message. Closing the window only hides it, so the same instance and its contents can be
- * shown again.
+ * shown again; only exiting the application or the system closes it for good.
  */
 using System;
 using System.Collections.Generic;
@@ -70,8 +70,9 @@ namespace GalmeVio.Framework.Dokumentation.Info
         {
             // Modal gezeigt schließt das Fenster normal: es wird dabei nur verborgen, nicht
             // freigegeben, und gibt sein Hauptfenster wieder frei (unter Mono nicht nach Hide()).
-            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben.
-            if (Modal) return;
+            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben, außer
+            // beim Beenden des Programms oder des Systems, das dann normal schließt.
+            if (Modal || e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None) return;
             e.Cancel = true;
             Hide();
         }

@@ -4,7 +4,7 @@
  * mNeueInfoDatenVorhandenEvent into ZeigeDaten, which fills the read-only info box. The send
  * button checks the description and hands it to whoever subscribed to LogEmailSendenEvent; that
  * subscriber does the sending. Closing only hides the window, so the same instance can be shown
- * again and keeps its subscriptions.
+ * again and keeps its subscriptions; only exiting the application or the system closes it for good.
  */
 using System;
 using System.Collections.Generic;
@@ -104,8 +104,9 @@ namespace GalmeVio.Framework.Dokumentation.Ticket
         {
             // Modal gezeigt schließt das Fenster normal: es wird dabei nur verborgen, nicht
             // freigegeben, und gibt sein Hauptfenster wieder frei (unter Mono nicht nach Hide()).
-            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben.
-            if (Modal) return;
+            // Sonst hält Abbrechen und Verbergen die Form für das nächste Zeigen am Leben, außer
+            // beim Beenden des Programms oder des Systems, das dann normal schließt.
+            if (Modal || e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None) return;
             e.Cancel = true;
             FormSchliesen();
         }

@@ -96,10 +96,12 @@ namespace GalmeVio.Framework.Filter.Bestellungen
     /// <param name="e">EventArgs zur Bestellung.</param>
     private void buttonBestellungenAbfragen_Click(object sender, EventArgs e)
     {
-      // Clearing both grids first means orders and positions from the last fetch do not stay on
-      // screen while the new fetch runs.
+      // Clearing the grids first means orders, positions, credits and fees from the last fetch do
+      // not stay on screen while the new fetch runs.
       dgvDaten.DataSource = null;
       dgvSubDaten.DataSource = null;
+      dgvGutschriften.DataSource = null;
+      dgvGebuehren.DataSource = null;
       
       // This dictionary is always empty here, so subscribers get no filter values from this
       // button. Subclasses can override AuftraegeAbfrufen to handle the values.
@@ -266,13 +268,15 @@ namespace GalmeVio.Framework.Filter.Bestellungen
         // A null list throws here and goes to the catch, which only logs it; the grid keeps its
         // earlier state.
         dgvDaten.SetTOsAsDataSource(pAuftraegeTos.ToArray());
-
-        dgvDaten.ResumeLayout();
       }
       catch (Exception e)
       {
         // Errors are logged, not thrown, so a failed fill does not end the UI handler.
         NcEnvironment.Log.Error(e, Model.ExportFilter.Automatisiert, Texte.ID_54, e.Message);
+      }
+      finally
+      {
+        dgvDaten.ResumeLayout();
       }
     }
 

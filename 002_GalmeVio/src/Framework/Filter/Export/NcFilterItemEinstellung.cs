@@ -253,11 +253,11 @@ namespace GalmeVio.Framework.Filter.Export
             }
             finally
             {
-                // Runs on every exit, including the Cancel return; errors from detaching are
-                // ignored.
+                // Runs when the panel is left; after Cancel or a failed save the flag is still set,
+                // the user stays and the handlers stay attached. Errors from detaching are ignored.
                 try 
                 { 
-                    EventsDeRegistrieren(); 
+                    if (!mControlWurdeGeandert) EventsDeRegistrieren(); 
                 } 
                 catch 
                 { 

@@ -142,8 +142,8 @@ namespace GalmeVio.Framework.Filter.ItemGroup
 
         /// <summary>
         /// Searches for jobs whose export side is this group's item and whose import side is pItem,
-        /// leaving the last criterion open. Every exception, including a missing app setting, is
-        /// swallowed, so an item that cannot be matched simply yields no filter items.
+        /// leaving the last criterion open. A missing app setting is swallowed, so an item that
+        /// cannot be matched simply yields no filter items; any other exception is logged.
         /// </summary>
         private void InterfaceItems_ItemAddedEvent(NiInterfaceItem pItem)
         {
@@ -166,8 +166,9 @@ namespace GalmeVio.Framework.Filter.ItemGroup
             catch (NexAppSettingNichtGefunden)
             {
             }
-            catch
+            catch (Exception lException)
             {
+                NcEnvironment.Log.Error(lException, false, lException.Message);
             }
         }
 

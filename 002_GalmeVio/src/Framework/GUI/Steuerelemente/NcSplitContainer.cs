@@ -63,6 +63,13 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 		#region VARIABLEN
 
 		protected ToolTip mToolTip = new ToolTip();
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) mToolTip.Dispose();
+			base.Dispose(disposing);
+		}
+
 		private string mRechteVerwaltung = string.Empty;
 		private bool mRechteAktiviert;
 

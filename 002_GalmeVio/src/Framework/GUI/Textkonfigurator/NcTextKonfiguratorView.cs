@@ -59,6 +59,14 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator
 			{
 				components.Dispose();
 			}
+			// The configurator may outlive the view, so the handlers from Initialisieren are removed.
+			if (disposing && mTextKonfigurator != null)
+			{
+				mTextKonfigurator.VariablenHinzugefuegtEvent -= VariableLaden;
+				mTextKonfigurator.KonfigurationGeladenEvent -= AttributesToText;
+				mTextKonfigurator.KonfigurationSpeichernEvent -= TextToAttributes;
+				mTextKonfigurator.MehrzeiligeTexteErlaubenEvent -= MehrzeiligeTexteErlaubenEvent;
+			}
 			base.Dispose(disposing);
 		}
 

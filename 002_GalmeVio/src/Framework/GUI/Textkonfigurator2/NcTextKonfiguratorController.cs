@@ -41,8 +41,7 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator2
             // Removing before adding keeps exactly one subscription of this handler.
             this.mView.mErstelleTextKetteEvent -= mView_mErstelleTextKetteEvent;
             this.mView.mErstelleTextKetteEvent += mView_mErstelleTextKetteEvent;
-            // Only this constructor forwards the view's TextChanged to the controller's own event;
-            // the parameterised one does not.
+            // Both constructors forward the view's TextChanged to the controller's own event.
             this.mView.TextChanged += TextKonfiguratorView_TextChanged;
         }
 
@@ -66,6 +65,7 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator2
             this.mView.Text = "pnlTextKonf";
             this.mView.mErstelleTextKetteEvent -= mView_mErstelleTextKetteEvent;
             this.mView.mErstelleTextKetteEvent += mView_mErstelleTextKetteEvent;
+            this.mView.TextChanged += TextKonfiguratorView_TextChanged;
 
             this.LadeVariablen(pVarListe);
             this.LadeTextKette(pTextKette);
@@ -116,10 +116,12 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator2
         public void ShowDialog()
         {
             // Each call creates a new form, places the shared view into it and blocks until the
-            // form closes.
+            // form closes; the view is taken out again before the form is released.
             mViewForm = new NcTextKonfiguratorForm();
             mViewForm.TextkonfiguratorViewLaden(this.View);
             mViewForm.ShowDialog();
+            this.View.Parent = null;
+            mViewForm.Dispose();
         }
 
         public override string ToString()

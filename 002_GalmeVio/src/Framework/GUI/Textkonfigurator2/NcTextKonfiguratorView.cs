@@ -62,6 +62,8 @@ namespace GalmeVio.Framework.GUI.Textkonfigurator2
 			pnlMatchcode.Controls.Add(nudMaximaleLaenge);
 			Controls.Add(mTextView);
 			Controls.Add(pnlMatchcode);
+			// Jede Änderung des Textes meldet die View mit ihrem TextChanged (der Controller gibt es weiter).
+			mTextView.Controls["rtbText"].TextChanged += (s, e) => OnTextChanged(e);
 			pModel.TextKonfigurator.KonfigurationGeladenEvent += () => nudMaximaleLaenge.Value = mModel.TextKette.MaximaleLaenge;
 		}
 

@@ -23,7 +23,8 @@ namespace GalmeVio.Framework.General.Helper
         /// </summary>
         public static Boolean TextIstEmailAdresse(String tmpText)
         {
-            return Regex.IsMatch(tmpText, @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            // Anchored, so the whole text must be the address.
+            return Regex.IsMatch(tmpText, @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
         }
 
         /// <summary>

@@ -55,6 +55,7 @@ namespace GalmeVio.Framework.General.Helper
             // MD5 always yields 16 bytes, so the returned string is always 32 characters long,
             // whatever the input length.
             var tmpData = tmpMD5.ComputeHash(pDaten);
+            tmpMD5.Dispose();
 
             string tmpHashCode = "";
             for (int i = 0; i < tmpData.Length; i++)
@@ -291,6 +292,7 @@ namespace GalmeVio.Framework.General.Helper
                 retVal = string.Format("{0}{1}", retVal, hexaDezimal);
             }
 
+            mRandom.Dispose();
             return retVal;
         }
 

@@ -83,6 +83,7 @@ namespace GalmeVio.Framework.General.Helper
                 }
             }
 
+            CurrencyServerWebServiceSoapClient csWebService = null;
             try
             {
                 EndpointAddress addr = new EndpointAddress(propEinstellungen.WaehrungsWebserviceAdresse);
@@ -101,11 +102,12 @@ namespace GalmeVio.Framework.General.Helper
                 httpb.ReaderQuotas.MaxDepth = 32;
                 httpb.ReaderQuotas.MaxStringContentLength = 8192;
 
-                CurrencyServerWebServiceSoapClient csWebService = new CurrencyServerWebServiceSoapClient(httpb, addr);
+                csWebService = new CurrencyServerWebServiceSoapClient(httpb, addr);
 
                 // Asks for the factor from the given currency to EUR. The call blocks until an
                 // answer arrives or a timeout occurs.
                 double dblCurrencyValue = csWebService.getCurrencyValue("AVERAGE", pWaehrungsKuerzel, "EUR");
+                csWebService.Close();
 
                 // The first fetch of a code adds both entries; later fetches overwrite them with
                 // the new value and time.
@@ -125,7 +127,9 @@ namespace GalmeVio.Framework.General.Helper
             {
                 // Any failure, whether connection, timeout or service error, becomes a
                 // NexException carrying the currency code and the original message. The cache is
-                // only written after a successful call, so the next call tries again.
+                // only written after a successful call, so the next call tries again. The channel
+                // is given up.
+                if (csWebService != null) csWebService.Abort();
                 throw new Exceptions.NexException(e, Texte.ID_94, pWaehrungsKuerzel, e.Message);
             }
 

@@ -75,8 +75,9 @@ namespace GalmeVio.Framework.Interface.DateiConnector
 
             set
             {
-                // After the model is replaced, the current view is rewired through
-                // ViewInitialisieren.
+                // The view's save event is taken from the old model before it is replaced; then the
+                // current view is rewired through ViewInitialisieren.
+                if (mView != null) mView.EinstellungenSpeichernEvent -= mModel.EinstellungenSpeichern;
                 mModel = value;
                 ViewInitialisieren(View);
             }

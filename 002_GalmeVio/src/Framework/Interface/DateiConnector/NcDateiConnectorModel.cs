@@ -861,6 +861,8 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                     // Missing files are skipped, so this is harmless when the step above already
                     // moved the document and trigger away.
                     DokumentLokalLoeschen(lDokument.DateiName, lDokument.Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung);
+                    // Closes the connection an FTP error folder left open (no-op otherwise).
+                    lFTP.VerbindungBeenden();
                     #endregion VApp3-Datei löschen
                     break;
 
@@ -877,8 +879,10 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                     throw new NexException(mVorgang, String.Format(Texte.ID_171, lDokument.DateiConnectorModel.DateiControllerKonfiguration.DateiVerbindungsArt));
 
                 case NeDateiVerbindungsArten.WebDAV:
-                    // For a WebDAV source the original is deleted on the server.
+                    // For a WebDAV source the original is deleted on the server, and a connection an
+                    // FTP error folder left open is closed.
                     DokumentAufWebDAVServerLoeschen(lDokument.DateiName, lDokument.DateiConnectorModel.DateiControllerKonfiguration.WebDAVVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, new NcWebDAV(DateiControllerKonfiguration.WebDAVBenutzer, DateiControllerKonfiguration.WebDAVPasswort), lDokument);
+                    lFTP.VerbindungBeenden();
                     return;
             }
             return;
@@ -967,6 +971,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             }
                             // Removes the local renamed copy and, if present, its renamed trigger.
                             DokumentLokalLoeschen(Path.GetFileName(lDokumentenPfad), Path.GetDirectoryName(lDokumentenPfad), lTriggerDateienVerwenden, lTriggerDateiNamenEndung);
+                            lFTP.VerbindungBeenden();
                         }
                         catch (Exception e)
                         {
@@ -980,8 +985,8 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             throw e;
                         }
                     }
-                    // On success the connection is not closed here; for an FTP source the deletion
-                    // below calls Verbinden again on the same client.
+                    // On success the connection is closed as well; for an FTP source the deletion
+                    // below connects again on the same client.
                     break;
                 case NeDateiVerbindungsArten.WebDAV:
 

@@ -477,6 +477,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
             {
                 pathTextBox.Text = ofd.SelectedPath;
             }
+            ofd.Dispose();
         }
 
         /// <summary>

@@ -327,8 +327,11 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 				if (we.Response is HttpWebResponse)
 				{
 					HttpWebResponse webResponse = we.Response as HttpWebResponse;
+					// The error response is closed before the exception leaves, which frees the connection.
+					HttpStatusCode lStatusCode = webResponse.StatusCode;
+					webResponse.Close();
 
-					switch (webResponse.StatusCode)
+					switch (lStatusCode)
 					{
 						case HttpStatusCode.Unauthorized:
 							throw new NexUngueltigeWebZugangsdaten(we);
@@ -437,9 +440,9 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 					{
 						responseStreamContent = reader.ReadToEnd();
 						
-						// In this path the NcTextHelper character replacement runs only when UTF-8
-						// decoding is on.
-						if (mModel.UTF8DekodierungVerwenden)
+						// As in the uncompressed path, the NcTextHelper character replacement runs only
+						// when UTF-8 decoding is off.
+						if (!mModel.UTF8DekodierungVerwenden)
 						{
 							// Die Unicode-Zeichen austauschen
 							responseStreamContent = NcTextHelper.UnicodezeichenErsetzen(responseStreamContent);

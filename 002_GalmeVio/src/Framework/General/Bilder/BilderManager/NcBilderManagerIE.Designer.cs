@@ -160,7 +160,8 @@ namespace GalmeVio.Framework.General.Bilder.BilderManager
         {
             get
             {
-                if (!mInitialisiert)
+                // Without a connector there is no view to add; callers check for null.
+                if (!mInitialisiert && mPHPConnector != null)
                 {
 
                     MethodInvoker tmpMethod = null;

@@ -159,6 +159,12 @@ namespace GalmeVio.Framework.Interface.PHPConnector.Anfragen.MySQL
                                     datenReihe[i] = NcCryptographyHelper.Base64Decode(spalten[i].InnerText, Encoding.UTF8);
                                 }
                             }
+                            // A base64 attribute with another value marks plain text; a cell with
+                            // only other attributes (null="1" for NULL) stays DBNull.
+                            else if (attributeBase64 != null)
+                            {
+                                datenReihe[i] = spalten[i].InnerText;
+                            }
                         }
                         else
                         {
