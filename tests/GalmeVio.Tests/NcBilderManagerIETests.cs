@@ -34,7 +34,8 @@ namespace GalmeVio.Tests
         }
 
         /// <summary>
-        /// Zeigt die Seite des Vorgangs auf der Seite Konfiguration, gibt die Werte ein und speichert.
+        /// Zeigt die Seite des Vorgangs (mit oder ohne PHP-Connector) auf der Seite Konfiguration, gibt
+        /// die Werte ein und speichert.
         /// </summary>
         private static NcBilderManagerIE SeiteAusfuellen(String pPasswort, Boolean pMitConnector = true)
         {
@@ -48,14 +49,12 @@ namespace GalmeVio.Tests
 
             Eingeben(lSeite, "txtBilderOrdner", "bilder/artikel");
             Eingeben(lSeite, "txtBilderURL", "https://shop.example/bilder/");
-            if (!pMitConnector)
+            if (pMitConnector)
             {
-                ((Button)lSeite.Controls.Find("btnSpeichern", true)[0]).PerformClick();
-                return lSeite;
+                Eingeben(lSeite, "txtURL", NcPHPConnectorTests.URL);
+                Eingeben(lSeite, "txtBenutzer", "galmevio");
+                Eingeben(lSeite, "txtPasswort", pPasswort);
             }
-            Eingeben(lSeite, "txtURL", NcPHPConnectorTests.URL);
-            Eingeben(lSeite, "txtBenutzer", "galmevio");
-            Eingeben(lSeite, "txtPasswort", pPasswort);
             ((Button)lSeite.Controls.Find("btnSpeichern", true)[0]).PerformClick();
             lSeite.StatusErmitteln();
             return lSeite;

@@ -203,8 +203,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
             // followed one level deep, and an entry without blocks contributes nothing.
             foreach (string lEmbeddedHilfeID in pEmbeddedHilfeIDs)
             {                
-                if (string.IsNullOrEmpty(lEmbeddedHilfeID)) continue;
-                lHilfeidLower = lEmbeddedHilfeID.ToLower();
+                lHilfeidLower = (lEmbeddedHilfeID ?? string.Empty).ToLower();
                 if (!string.IsNullOrEmpty(lEmbeddedHilfeID) && mEmbeddedHilfeTexte.ContainsKey(lHilfeidLower))
                 {
                     foreach (NcHilfeTextBaustein lHilfeTextBaustein in mEmbeddedHilfeTexte[lHilfeidLower].TextBausteine)

@@ -861,8 +861,6 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                     // Missing files are skipped, so this is harmless when the step above already
                     // moved the document and trigger away.
                     DokumentLokalLoeschen(lDokument.DateiName, lDokument.Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung);
-                    // Closes the connection an FTP error folder left open (no-op otherwise).
-                    lFTP.VerbindungBeenden();
                     #endregion VApp3-Datei löschen
                     break;
 
@@ -872,19 +870,18 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                     // FTP error branch above left it connected.
                     if (lFehlerVerzeichnisVerbindungsart != NeDateiVerbindungsArten.FTP) lFTP.Verbinden(DateiControllerKonfiguration.FTPServer, DateiControllerKonfiguration.FTPBenutzer, DateiControllerKonfiguration.FTPPasswort);
                     DokumentAufFTPLoeschen(lDokument.DateiName, lDokument.DateiConnectorModel.DateiControllerKonfiguration.FTPVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lFTP);
-                    lFTP.VerbindungBeenden();
                     #endregion VApp3-Datei löschen
                     break;
                 default:
                     throw new NexException(mVorgang, String.Format(Texte.ID_171, lDokument.DateiConnectorModel.DateiControllerKonfiguration.DateiVerbindungsArt));
 
                 case NeDateiVerbindungsArten.WebDAV:
-                    // For a WebDAV source the original is deleted on the server, and a connection an
-                    // FTP error folder left open is closed.
+                    // For a WebDAV source the original is deleted on the server.
                     DokumentAufWebDAVServerLoeschen(lDokument.DateiName, lDokument.DateiConnectorModel.DateiControllerKonfiguration.WebDAVVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, new NcWebDAV(DateiControllerKonfiguration.WebDAVBenutzer, DateiControllerKonfiguration.WebDAVPasswort), lDokument);
-                    lFTP.VerbindungBeenden();
-                    return;
+                    break;
             }
+            // Closes the FTP connection of an FTP source or an FTP error folder (no-op otherwise).
+            lFTP.VerbindungBeenden();
             return;
         }
 
