@@ -58,29 +58,29 @@ namespace GalmeVio.Filter.Artikel
             // returns the newer list and the loop combines onto that.
             add
             {
-                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen dg = this.artikelAbgerufenHandler;
-                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen current2;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lAktuellerHandler = this.artikelAbgerufenHandler;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lHandler;
                 do
                 {
-                    current2 = dg;
-                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen value2 = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Combine(current2, value);
-                    dg = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, value2, current2);
+                    lHandler = lAktuellerHandler;
+                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lManipulierterHandler = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Combine(lHandler, value);
+                    lAktuellerHandler = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
             // Same loop with Delegate.Remove; removing the last handler leaves the field null,
             // which ArtikelAbgerufen treats as having no subscribers.
             remove
             {
-                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen dg = this.artikelAbgerufenHandler;
-                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen current2;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lAktuellerHandler = this.artikelAbgerufenHandler;
+                NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lHandler;
                 do
                 {
-                    current2 = dg;
-                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen value2 = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Remove(current2, value);
-                    dg = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, value2, current2);
+                    lHandler = lAktuellerHandler;
+                    NcExportBaseFilterArtikelModel.NdArtikelAbgerufen lManipulierterHandler = (NcExportBaseFilterArtikelModel.NdArtikelAbgerufen)Delegate.Remove(lHandler, value);
+                    lAktuellerHandler = Interlocked.CompareExchange<NcExportBaseFilterArtikelModel.NdArtikelAbgerufen>(ref this.artikelAbgerufenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
         }
 

@@ -241,32 +241,32 @@ namespace GalmeVio.Filter.Kunden.Export
             // the list it read.
             add
             {
-                KundenAbrufenDelegate dg = this.kundenAbrufenHandler;
-                KundenAbrufenDelegate current2;
+                KundenAbrufenDelegate lAktuellerHandler = this.kundenAbrufenHandler;
+                KundenAbrufenDelegate lHandler;
                 do
                 {
-                    current2 = dg;
-                    KundenAbrufenDelegate value2 = (KundenAbrufenDelegate)Delegate.Combine(current2, value);
+                    lHandler = lAktuellerHandler;
+                    KundenAbrufenDelegate lManipulierterHandler = (KundenAbrufenDelegate)Delegate.Combine(lHandler, value);
                     // Example: if this thread read list A but another thread has already stored B,
-                    // CompareExchange leaves B in place and returns B, so dg != current2 and the
-                    // next pass combines onto B instead of losing the other thread's handler.
-                    dg = Interlocked.CompareExchange<KundenAbrufenDelegate>(ref this.kundenAbrufenHandler, value2, current2);
+                    // CompareExchange leaves B in place and returns B, so lAktuellerHandler != lHandler
+                    // and the next pass combines onto B instead of losing the other thread's handler.
+                    lAktuellerHandler = Interlocked.CompareExchange<KundenAbrufenDelegate>(ref this.kundenAbrufenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
             // Same retry loop with Delegate.Remove; removing a handler that was never added leaves
             // the list unchanged, and removing the last one sets the field back to null.
             remove
             {
-                KundenAbrufenDelegate dg = this.kundenAbrufenHandler;
-                KundenAbrufenDelegate current2;
+                KundenAbrufenDelegate lAktuellerHandler = this.kundenAbrufenHandler;
+                KundenAbrufenDelegate lHandler;
                 do
                 {
-                    current2 = dg;
-                    KundenAbrufenDelegate value2 = (KundenAbrufenDelegate)Delegate.Remove(current2, value);
-                    dg = Interlocked.CompareExchange<KundenAbrufenDelegate>(ref this.kundenAbrufenHandler, value2, current2);
+                    lHandler = lAktuellerHandler;
+                    KundenAbrufenDelegate lManipulierterHandler = (KundenAbrufenDelegate)Delegate.Remove(lHandler, value);
+                    lAktuellerHandler = Interlocked.CompareExchange<KundenAbrufenDelegate>(ref this.kundenAbrufenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
         }
 
@@ -282,27 +282,27 @@ namespace GalmeVio.Filter.Kunden.Export
             // Same lock-free pattern as KundenAbrufenEvent, applied to the send handlers.
             add
             {
-                KundenUebertragenDelegate dg = this.kundenUebertragenHandler;
-                KundenUebertragenDelegate current2;
+                KundenUebertragenDelegate lAktuellerHandler = this.kundenUebertragenHandler;
+                KundenUebertragenDelegate lHandler;
                 do
                 {
-                    current2 = dg;
-                    KundenUebertragenDelegate value2 = (KundenUebertragenDelegate)Delegate.Combine(current2, value);
-                    dg = Interlocked.CompareExchange<KundenUebertragenDelegate>(ref this.kundenUebertragenHandler, value2, current2);
+                    lHandler = lAktuellerHandler;
+                    KundenUebertragenDelegate lManipulierterHandler = (KundenUebertragenDelegate)Delegate.Combine(lHandler, value);
+                    lAktuellerHandler = Interlocked.CompareExchange<KundenUebertragenDelegate>(ref this.kundenUebertragenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
             remove
             {
-                KundenUebertragenDelegate dg = this.kundenUebertragenHandler;
-                KundenUebertragenDelegate current2;
+                KundenUebertragenDelegate lAktuellerHandler = this.kundenUebertragenHandler;
+                KundenUebertragenDelegate lHandler;
                 do
                 {
-                    current2 = dg;
-                    KundenUebertragenDelegate value2 = (KundenUebertragenDelegate)Delegate.Remove(current2, value);
-                    dg = Interlocked.CompareExchange<KundenUebertragenDelegate>(ref this.kundenUebertragenHandler, value2, current2);
+                    lHandler = lAktuellerHandler;
+                    KundenUebertragenDelegate lManipulierterHandler = (KundenUebertragenDelegate)Delegate.Remove(lHandler, value);
+                    lAktuellerHandler = Interlocked.CompareExchange<KundenUebertragenDelegate>(ref this.kundenUebertragenHandler, lManipulierterHandler, lHandler);
                 }
-                while (dg != current2);
+                while (lAktuellerHandler != lHandler);
             }
         }
 
