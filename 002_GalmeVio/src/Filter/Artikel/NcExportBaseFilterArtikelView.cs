@@ -309,12 +309,12 @@ namespace GalmeVio.Filter.Artikel
                 dgvDaten.SuspendLayout();
                 dgvDaten.SetTOsAsDataSource(pArtikelTos.ToArray());
             }
-            catch (Exception exceptXcpt)
+            catch (Exception ex)
             {
                 // Errors are logged, not rethrown, so SetGridSource still goes on to close the
                 // status display.
-                NcEnvironment.Log.Error(exceptXcpt, Model.ExportFilter.Automatisiert, Texte.ID_19,
-                                        exceptXcpt.Message);
+                NcEnvironment.Log.Error(ex, Model.ExportFilter.Automatisiert, Texte.ID_19,
+                                        ex.Message);
             }
             finally
             {

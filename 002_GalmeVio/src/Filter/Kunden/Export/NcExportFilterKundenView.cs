@@ -350,12 +350,12 @@ namespace GalmeVio.Filter.Kunden.Export
 
             // The grid rows are read as NcToKunde and then copied into a list of the interface
             // type, because the send delegate takes List<NiToKunde> and List<T> is not covariant.
-            List<NcToKunde> TOKunde = dgvDaten.GetTOsFromDataSource<NcToKunde>();
-            List<NiToKunde> NiKunde = new List<NiToKunde>(TOKunde.ToArray());
+            List<NcToKunde> lKunden = dgvDaten.GetTOsFromDataSource<NcToKunde>();
+            List<NiToKunde> lKundeTos = new List<NiToKunde>(lKunden.ToArray());
 
             // Needs at least one subscriber to KundenUebertragenEvent, as the field is invoked
             // without a null check; handlers run synchronously on the UI thread.
-            this.kundenUebertragenHandler(NiKunde);
+            this.kundenUebertragenHandler(lKundeTos);
             // The status display opens only after the send handlers have returned.
             this.StatusAnzeigenStarten("Kunden übertragen", "Kunden werden übertragen...");
             
@@ -370,15 +370,11 @@ namespace GalmeVio.Filter.Kunden.Export
         /// </summary>
         internal void SetGridSource(List<NiToKunde> pKunde)
         {
-            MethodInvoker mi = null;
             if (InvokeRequired)
             {
-                if (mi == null)
-                    mi = delegate() { this.DataGridBefuellen(pKunde); };
-
                 // Invoke runs the delegate on the thread that owns the control and waits for it,
                 // so the grid is filled before the status display is closed below.
-                Invoke(mi);
+                Invoke((MethodInvoker)delegate() { this.DataGridBefuellen(pKunde); });
             }
             else
             {
@@ -429,11 +425,11 @@ namespace GalmeVio.Filter.Kunden.Export
         /// </summary>
         private void EventsRegistrieren()
         {
-            NcExportFilterKundenModel Model;
-            Model = this.Model as NcExportFilterKundenModel;
+            NcExportFilterKundenModel lModel;
+            lModel = this.Model as NcExportFilterKundenModel;
 
             // SetGridSource stays subscribed for the model's lifetime, as no code here removes it.
-            Model.KundenAbgerufenEvent += new NcExportFilterKundenModel.KundenAbgerufenDelegate(this.SetGridSource);
+            lModel.KundenAbgerufenEvent += new NcExportFilterKundenModel.KundenAbgerufenDelegate(this.SetGridSource);
         }
         #endregion
 
