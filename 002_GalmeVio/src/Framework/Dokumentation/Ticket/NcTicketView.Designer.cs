@@ -150,7 +150,7 @@ namespace GalmeVio.Framework.Dokumentation.Ticket
             this.MinimizeBox = false;
             this.Name = "NcTicketView";
             this.ShowInTaskbar = false;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NcInfoView_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NcTicketView_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pbTicketLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

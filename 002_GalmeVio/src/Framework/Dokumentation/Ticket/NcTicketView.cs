@@ -100,7 +100,7 @@ namespace GalmeVio.Framework.Dokumentation.Ticket
             FormSchliesen();
         }
 
-        private void NcInfoView_FormClosing(object sender, FormClosingEventArgs e)
+        private void NcTicketView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Modal gezeigt schließt das Fenster normal: es wird dabei nur verborgen, nicht
             // freigegeben, und gibt sein Hauptfenster wieder frei (unter Mono nicht nach Hide()).

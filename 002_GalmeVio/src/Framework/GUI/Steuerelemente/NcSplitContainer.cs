@@ -178,7 +178,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 			if (DesignMode) return;
 			container.Add(this);
 
-			Resize += SplitContainerHandleCreatedEventHandler;
+			Resize += SplitContainerResizeEventHandler;
 		}
 		#endregion
 
@@ -204,7 +204,7 @@ namespace GalmeVio.Framework.GUI.Steuerelemente
 
 		private bool mInitialisiert = false;
 
-		private void SplitContainerHandleCreatedEventHandler(object sender, EventArgs e)
+		private void SplitContainerResizeEventHandler(object sender, EventArgs e)
 		{
 			// Stays false until a ratio has been set, so a missing NcForm ancestor or a thrown
 			// exception means the next resize tries again; with the ratio feature off the handler
