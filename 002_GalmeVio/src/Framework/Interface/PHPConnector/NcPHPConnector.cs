@@ -47,7 +47,7 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 		/// <summary>
 		/// ID Zähler für die Aufträge
 		/// </summary>
-		private static int pIDZaehler = 0;
+		private static int mIDZaehler = 0;
 
 		/// <summary>
 		/// Lock für die HTTP-Kommunikation
@@ -531,55 +531,55 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 			// The static counter is shared by all connector instances, so IDs keep rising across
 			// the process, and the third request created gets "3"; the new request is not queued,
 			// so the caller must add it to AnfragenListe.
-			pIDZaehler++;
-			return new NcMySQLAnfrage(pIDZaehler.ToString(), pSQLAbfrageTyp, mModel.UTF8DekodierungVerwenden, mModel);
+			mIDZaehler++;
+			return new NcMySQLAnfrage(mIDZaehler.ToString(), pSQLAbfrageTyp, mModel.UTF8DekodierungVerwenden, mModel);
 		}
 
 		public NiAnfrage NeueDateiAnfrage(NeDateiAnfrageTyp pDateiAnfrageTyp)
 		{
 			// The counter advances before the switch, so an unknown type still uses up a number
 			// before the exception below.
-			pIDZaehler++;
+			mIDZaehler++;
 			switch (pDateiAnfrageTyp)
 			{
 				case NeDateiAnfrageTyp.Auflisten:
-					return new NcAuflistenAnfrage(pIDZaehler.ToString());
+					return new NcAuflistenAnfrage(mIDZaehler.ToString());
 					
 				case NeDateiAnfrageTyp.DateiErstellen:
-					return new NcDateiErstellenAnfrage(pIDZaehler.ToString());
+					return new NcDateiErstellenAnfrage(mIDZaehler.ToString());
 				
 				case NeDateiAnfrageTyp.DateiLoeschen:
-					return new NcDateiLoeschenAnfrage(pIDZaehler.ToString());
+					return new NcDateiLoeschenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.DateiAuslesen:
-					return new NcDateiAuslesenAnfrage(pIDZaehler.ToString());
+					return new NcDateiAuslesenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.DateiVerschieben:
-					return new NcDateiVerschiebenAnfrage(pIDZaehler.ToString());
+					return new NcDateiVerschiebenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.DateiKopieren:
-					return new NcDateiKopierenAnfrage(pIDZaehler.ToString());
+					return new NcDateiKopierenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.OrdnerErstellen:
-					return new NcOrdnerErstellenAnfrage(pIDZaehler.ToString());
+					return new NcOrdnerErstellenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.OrdnerLoeschen:
-					return new NcOrdnerLoeschenAnfrage(pIDZaehler.ToString());
+					return new NcOrdnerLoeschenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.OrdnerVerschieben:
-					return new NcOrdnerVerschiebenAnfrage(pIDZaehler.ToString());
+					return new NcOrdnerVerschiebenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.OrdnerKopieren:
-					return new NcOrdnerKopierenAnfrage(pIDZaehler.ToString());
+					return new NcOrdnerKopierenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.BerechtigungenAuslesen:
-					return new NcBerechtigungenAuslesenAnfrage(pIDZaehler.ToString());
+					return new NcBerechtigungenAuslesenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.AbsolutenPfadAuslesen:
-					return new NcAbsolutenPfadAuslesenAnfrage(pIDZaehler.ToString());
+					return new NcAbsolutenPfadAuslesenAnfrage(mIDZaehler.ToString());
 
 				case NeDateiAnfrageTyp.PruefsummeAuslesen:
-					return new NcPruefsummeAuslesenAnfrage(pIDZaehler.ToString());
+					return new NcPruefsummeAuslesenAnfrage(mIDZaehler.ToString());
 				
 				default:
 					throw new NexException(String.Format(Texte.ID_234, pDateiAnfrageTyp.ToString()));
@@ -595,8 +595,8 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 		{
 			// Uses the same shared counter, so variable requests never reuse an ID given to SQL or
 			// file requests.
-			pIDZaehler++;
-			return new NcVariablenAnfrage(pIDZaehler.ToString(), pVariable);
+			mIDZaehler++;
+			return new NcVariablenAnfrage(mIDZaehler.ToString(), pVariable);
 		}
 
 		/// <summary>
