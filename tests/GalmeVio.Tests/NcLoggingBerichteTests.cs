@@ -80,9 +80,9 @@ namespace GalmeVio.Tests
         {
             NcTestUmgebung.Starten();
             NcLogginglKonfiguratorModel lModel = new NcLogginglKonfiguratorModel();
-            lModel.NeuesEmailKontoAnlegenEventHandler(new NcLoggingBericht { Name = "Admin" });
+            lModel.NeuerLoggingBerichtEventHandler(new NcLoggingBericht { Name = "Admin" });
 
-            NexException lAblehnung = Assert.Throws<NexException>(() => lModel.NeuesEmailKontoAnlegenEventHandler(new NcLoggingBericht { Name = "Admin" }));
+            NexException lAblehnung = Assert.Throws<NexException>(() => lModel.NeuerLoggingBerichtEventHandler(new NcLoggingBericht { Name = "Admin" }));
 
             Assert.Equal(String.Format(Texte.ID_289, "Admin"), lAblehnung.Message);
             Assert.Single(lModel.LoggingBerichte);
@@ -93,7 +93,7 @@ namespace GalmeVio.Tests
         {
             NcTestUmgebung.Starten();
             NcLogginglKonfiguratorModel lModel = new NcLogginglKonfiguratorModel();
-            lModel.NeuesEmailKontoAnlegenEventHandler(new NcLoggingBericht { Name = "Admin" });
+            lModel.NeuerLoggingBerichtEventHandler(new NcLoggingBericht { Name = "Admin" });
 
             lModel.LoggingBerichtLoeschenEventHandler(new NcLoggingBericht { Name = "Unbekannt" });
 

@@ -23,7 +23,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
         {
             mModel = new NcLogginglKonfiguratorModel();
             mView = new NcLoggingKonfiguratorView();
-            mView.NeuerLoggingBerichtEvent += mModel.NeuesEmailKontoAnlegenEventHandler;
+            mView.NeuerLoggingBerichtEvent += mModel.NeuerLoggingBerichtEventHandler;
             mView.LoggingBerichtAendernEvent += mModel.LoggingBerichtAendernEventHandler;
             mView.LoggingBerichtLoeschenEvent += mModel.LoggingBerichtLoeschenEventHandler;
             mModel.LoggingBerichtGeandertEvent += () => mView.BerichteAnzeigen(mModel.LoggingBerichte);

@@ -88,7 +88,7 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
         /// <summary>
         /// Wird aufgerufen wenn in der View der Button "Neues Loggingbericht anlegen" gedrückt wird
         /// </summary>
-        internal void NeuesEmailKontoAnlegenEventHandler(NiLoggingBericht pLoggingBericht)
+        internal void NeuerLoggingBerichtEventHandler(NiLoggingBericht pLoggingBericht)
         {
             // The name list is saved only after LoggingBerichtAnlegen succeeds. A duplicate name
             // throws before anything is stored or the event is raised.
@@ -113,11 +113,11 @@ namespace GalmeVio.Framework.Konfiguratoren.LoggingKonfigurator
             
             // Matching is by Name, so the stored instance is removed even if pLoggingBericht is a
             // different object with the same name.
-            foreach (NiLoggingBericht tLoggingKonto in mLoggingBerichte)
+            foreach (NiLoggingBericht tVorhandenerBericht in mLoggingBerichte)
             {
-                if (tLoggingKonto.Name == pLoggingBericht.Name)
+                if (tVorhandenerBericht.Name == pLoggingBericht.Name)
                 {
-                    tLoggingBericht = tLoggingKonto;
+                    tLoggingBericht = tVorhandenerBericht;
                     break;
                 }
             }
