@@ -923,7 +923,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             // Moves the document (and trigger, if set up) into the backup folder
                             // under a timestamped name. Failures are wrapped as NexXMLException
                             // with the original exception attached.
-                            DokumentLokalSichern(pDokument.DateiName, ((NcDokument)pDokument).Verzeichnis, lDokument.DateiConnectorModel.DateiControllerKonfiguration.SicherungsVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
+                            DokumentLokalSichern(pDokument.DateiName, lDokument.Verzeichnis, lDokument.DateiConnectorModel.DateiControllerKonfiguration.SicherungsVerzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
                         }
                         catch (Exception e)
                         {
@@ -951,7 +951,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             {
                                 // Renames in place within the document's directory so the upload
                                 // below carries the timestamped name.
-                                DokumentLokalSichern(pDokument.DateiName, ((NcDokument)pDokument).Verzeichnis, ((NcDokument)pDokument).Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
+                                DokumentLokalSichern(pDokument.DateiName, lDokument.Verzeichnis, lDokument.Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
                             }
                             catch (Exception e)
                             {
@@ -1000,7 +1000,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                             {
                                 // Renames in place in the document's directory, the temp directory
                                 // for downloaded documents.
-                                DokumentLokalSichern(pDokument.DateiName, ((NcDokument)pDokument).Verzeichnis, ((NcDokument)pDokument).Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
+                                DokumentLokalSichern(pDokument.DateiName, lDokument.Verzeichnis, lDokument.Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung, lTriggerDateienSichern, out lDokumentenPfad, out lTriggerDateiPfad);
                             }
                             catch (Exception e)
                             {
@@ -1043,7 +1043,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                     #region VApp3-Datei löschen
                     // After a File backup the document is already moved, so this only clears
                     // leftovers. Without a backup, this is where the document is actually removed.
-                    DokumentLokalLoeschen(pDokument.DateiName, ((NcDokument)pDokument).Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung);
+                    DokumentLokalLoeschen(pDokument.DateiName, lDokument.Verzeichnis, lTriggerDateienVerwenden, lTriggerDateiNamenEndung);
                     #endregion VApp3-Datei löschen
                     break;
 
