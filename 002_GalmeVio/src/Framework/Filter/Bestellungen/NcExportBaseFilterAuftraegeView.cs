@@ -171,7 +171,7 @@ namespace GalmeVio.Framework.Filter.Bestellungen
     {
       // When no row is selected, the result is null and the sub grids keep their current content.
       var tmpToBestellung = dgvDaten.GetSelektiertesTO<NcToBestellung>();
-      if (tmpToBestellung == null || tmpToBestellung == null)
+      if (tmpToBestellung == null)
       {
         return;
       }

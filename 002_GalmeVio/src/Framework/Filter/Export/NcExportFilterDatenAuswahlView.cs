@@ -270,7 +270,6 @@ namespace GalmeVio.Framework.Filter.Export
         protected void SubDatenGridErstellen(string pBezeichnung, out LidorSystems.IntegralUI.Containers.TabPage pTabPage, out NcDataGridView pDataGridView)
         {
             pDataGridView = new NcDataGridView();
-            pDataGridView = new NcDataGridView();
             pDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             pDataGridView.AllowUserToAddRows = false;
             pDataGridView.AllowUserToDeleteRows = false;

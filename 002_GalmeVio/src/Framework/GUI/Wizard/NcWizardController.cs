@@ -99,7 +99,6 @@ namespace GalmeVio.Framework.GUI.Wizard
                 {
                     return NeEinstellungenStatus.MussNochZurueckGesetztWerden;                    
                 }
-                this.ToString();
                 StatusWirdErmittelt = true;
 
                 //View-Viewmodels-Controlls strukturieren
