@@ -616,16 +616,13 @@ namespace GalmeVio.Framework.General
                 throw new NexException(Texte.ID_145);
             }
 
-            RegionInfo regionInfo;
-
             #region Test 1
             // Test 1: RegionInfo(string) accepts a two-letter region code or a specific culture
             // name and throws ArgumentException otherwise; the empty catch moves on to Test 2.
             try
             {
                 // Test über eine Methode der RegionInfo Klasse zum Ländernamen
-                regionInfo = new RegionInfo(pLandISO);
-                return regionInfo;
+                return new RegionInfo(pLandISO);
             }
             catch
             {
@@ -655,16 +652,13 @@ namespace GalmeVio.Framework.General
                 // A string that is not a known culture name ends the method with a NexException.
                 throw new NexException(String.Format(Texte.ID_147, pLandISO));
             }
-            RegionInfo countryInfo;
-
             #region Test 3
             // Test 3: RegionInfo(LCID) succeeds for a specific culture and throws for a neutral
             // one, so a neutral culture name goes on to Test 4.
             try
             {
                 // Test über eine Methode der RegionInfo Klasse (LCID)
-                countryInfo = new RegionInfo(winCulutureInfo.LCID);
-                return countryInfo;
+                return new RegionInfo(winCulutureInfo.LCID);
             }
             catch
             {

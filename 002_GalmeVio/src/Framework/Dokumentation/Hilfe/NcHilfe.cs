@@ -173,7 +173,7 @@ namespace GalmeVio.Framework.Dokumentation.Hilfe
                         if (!string.IsNullOrEmpty(lEmbeddedHilfeID))
                         {
                             if (!mEmbeddedHilfeTexte.ContainsKey(lEmbeddedHilfeID.ToLower())) { lHilfeRichTextBox.Dispose(); return string.Empty; }
-                            if (!string.IsNullOrEmpty(lHilfeRichTextBox.Text)) lHilfeRichTextBox.InsertTextAsRtf(string.Format("{0}", Environment.NewLine));
+                            if (!string.IsNullOrEmpty(lHilfeRichTextBox.Text)) lHilfeRichTextBox.InsertTextAsRtf(Environment.NewLine);
                             lHilfeRichTextBox.InsertRtf(mEmbeddedHilfeTexte[lEmbeddedHilfeID.ToLower()].GetHilfeRTF());                            
                         }
                     }                    

@@ -63,12 +63,9 @@ namespace GalmeVio.Framework.Interface.PHPConnector
 
             try
             {
-                bool pfadGefunden = false;
                 // Level 0 is passed and raised to 1 inside, so the root counts as level 1. For
                 // example, a limit of 2 searches the root and its direct subfolders only.
-                pfadGefunden = VerzeichnisErmitteln("/", 0, pMaximaleOrdnerEbenen, pOrdnerStruktur, pDateiStruktur, out pGefundenerPfad);
-
-                return pfadGefunden;
+                return VerzeichnisErmitteln("/", 0, pMaximaleOrdnerEbenen, pOrdnerStruktur, pDateiStruktur, out pGefundenerPfad);
             }
             finally
             {
