@@ -299,12 +299,12 @@ namespace GalmeVio.Framework.General
         {
             // Wichtig:
             // Über Länder-Dictionary aufrufen, falls nicht vorhanden, dadurch wird Dictionary befüllt
-            Dictionary<string, RegionInfo> mLaender = Laender;
+            Dictionary<string, RegionInfo> lLaender = Laender;
 
             // A new list replaces any earlier one; because a RegionInfo is stored under several
             // keys, the same region appears in several NcLand entries.
             mLaenderListe = new List<NcLand>();
-            foreach (KeyValuePair<string, RegionInfo> kvp in mLaender)
+            foreach (KeyValuePair<string, RegionInfo> kvp in lLaender)
             {
                 mLaenderListe.Add(new NcLand(kvp.Key, kvp.Value));
             }
@@ -745,8 +745,8 @@ namespace GalmeVio.Framework.General
 
             // The second call writes the country name into the buffer and returns the number of
             // characters written, or zero on failure.
-            Int32 dos = GetLocaleInfo(pCultureInfo.LCID, LOCALE_SENGCOUNTRY, szCountry, bsize);
-            if (dos != 0)
+            Int32 lGeschriebeneZeichen = GetLocaleInfo(pCultureInfo.LCID, LOCALE_SENGCOUNTRY, szCountry, bsize);
+            if (lGeschriebeneZeichen != 0)
             {
                 // The buffer ends with the terminating null counted in the size, and TrimEnd
                 // removes it.
