@@ -21,10 +21,10 @@ namespace GalmeVio.Framework.General.Helper
         /// <summary>
         /// Ueberprueft ob es sich um eine Emailadresse handelt
         /// </summary>
-        public static Boolean TextIstEmailAdresse(String tmpText)
+        public static Boolean TextIstEmailAdresse(String pText)
         {
             // Anchored, so the whole text must be the address.
-            return Regex.IsMatch(tmpText, @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
+            return Regex.IsMatch(pText, @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
         }
 
         /// <summary>

@@ -244,14 +244,14 @@ namespace GalmeVio.Framework.General.Helper
         {
             // One random byte is drawn for each hex digit, so a length of zero or less yields an
             // empty string.
-            RNGCryptoServiceProvider mRandom = new RNGCryptoServiceProvider();
+            RNGCryptoServiceProvider tmpRandom = new RNGCryptoServiceProvider();
             byte[] tmpZufallsByte = new byte[1];
 
             string retVal = string.Empty;
 
             for (int i = 0; i < length; i++)
             {
-                mRandom.GetBytes(tmpZufallsByte);
+                tmpRandom.GetBytes(tmpZufallsByte);
                 // Because 256 is a multiple of 16, the remainder gives every digit from 0 to f the
                 // same chance, e.g. byte 175 gives 15, written "f", and byte 58 gives 10, written
                 // "a".
@@ -292,7 +292,7 @@ namespace GalmeVio.Framework.General.Helper
                 retVal = string.Format("{0}{1}", retVal, hexaDezimal);
             }
 
-            mRandom.Dispose();
+            tmpRandom.Dispose();
             return retVal;
         }
 
