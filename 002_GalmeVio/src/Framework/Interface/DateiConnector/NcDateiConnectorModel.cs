@@ -394,19 +394,19 @@ namespace GalmeVio.Framework.Interface.DateiConnector
 
                             if (File.Exists(lTargetFile))
                             {
-                                bool continue1 = false;
+                                bool lFreierNameGefunden = false;
                                 int i = 1;
                                 // The loop ends as soon as File.Exists reports a free name. Each
                                 // pass rebuilds the name from the original pattern, so counters
                                 // are never chained, e.g. out1.xml never becomes out12.xml.
-                                while (!continue1)
+                                while (!lFreierNameGefunden)
                                 {
                                     lParamFilter = DateiControllerKonfiguration.DateiNamenMuster.Replace("*", i.ToString());
                                     lTargetFile = Path.Combine(DateiControllerKonfiguration.LokalesVerzeichnis, lParamFilter);
 
                                     if (!File.Exists(lTargetFile))
                                     {
-                                        continue1 = true;
+                                        lFreierNameGefunden = true;
                                     }
                                     i++;
                                 }
@@ -486,14 +486,14 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                                 // out1.xml are listed, out2.xml is chosen.
                                 if (lExistingFiltersList.Contains(lParamFilter))
                                 {
-                                    bool continue1 = false;
+                                    bool lFreierNameGefunden = false;
                                     int i = 1;
-                                    while (!continue1)
+                                    while (!lFreierNameGefunden)
                                     {
                                         lParamFilter = DateiControllerKonfiguration.DateiNamenMuster.Replace("*", i.ToString());
                                         if (!lExistingFiltersList.Contains(lParamFilter))
                                         {
-                                            continue1 = true;
+                                            lFreierNameGefunden = true;
                                         }
                                         i++;
                                     }
@@ -562,14 +562,14 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                         // fills from the same values as the FTP ones.
                         NiWebDAV lWebDAVClient = new NcWebDAV(DateiControllerKonfiguration.WebDAVBenutzer, DateiControllerKonfiguration.WebDAVPasswort);
                         // Base URL of the target directory on the server.
-                        String lProjektZeiger = NcFile.URLCombine(DateiControllerKonfiguration.WebDAVServer, DateiControllerKonfiguration.WebDAVVerzeichnis);
+                        String lWebDAVVerzeichnis = NcFile.URLCombine(DateiControllerKonfiguration.WebDAVServer, DateiControllerKonfiguration.WebDAVVerzeichnis);
                         String lParamFilter = string.Empty;
 
                         // Same counter scheme as for FTP, checked against a filtered listing of
                         // the target directory.
                         if (DateiControllerKonfiguration.DateiNamenMuster.Contains("*"))
                         {
-                            List<String> lExistingFilters = lWebDAVClient.DateienAuflisten(lProjektZeiger, DateiControllerKonfiguration.DateiNamenMuster);
+                            List<String> lExistingFilters = lWebDAVClient.DateienAuflisten(lWebDAVVerzeichnis, DateiControllerKonfiguration.DateiNamenMuster);
 
                             if (lExistingFilters != null && lExistingFilters.Count > 0)
                             {
@@ -579,14 +579,14 @@ namespace GalmeVio.Framework.Interface.DateiConnector
 
                                 if (lExistingFiltersList.Contains(lParamFilter))
                                 {
-                                    bool continue1 = false;
+                                    bool lFreierNameGefunden = false;
                                     int i = 1;
-                                    while (!continue1)
+                                    while (!lFreierNameGefunden)
                                     {
                                         lParamFilter = DateiControllerKonfiguration.DateiNamenMuster.Replace("*", i.ToString());
                                         if (!lExistingFiltersList.Contains(lParamFilter))
                                         {
-                                            continue1 = true;
+                                            lFreierNameGefunden = true;
                                         }
                                         i++;
                                     }
@@ -609,7 +609,7 @@ namespace GalmeVio.Framework.Interface.DateiConnector
                         System.IO.MemoryStream lMemoryStream = new System.IO.MemoryStream(lContent);
 
                         // zu übertragenen Zielpfad zusammensetzen und durchziehen
-                        String lZielVerzeichnis = string.Format("{0}/", lProjektZeiger);
+                        String lZielVerzeichnis = string.Format("{0}/", lWebDAVVerzeichnis);
                         // Target URL: directory with a trailing slash, then the chosen file name,
                         // as in the WebDAV read branch.
                         String lDokumentenUrl = NcFile.URLCombine(lZielVerzeichnis, lParamFilter);
