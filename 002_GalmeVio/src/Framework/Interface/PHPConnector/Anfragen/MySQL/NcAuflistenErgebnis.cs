@@ -50,8 +50,8 @@ namespace GalmeVio.Framework.Interface.PHPConnector.Anfragen.MySQL
             mDateien.Clear();
             if (!Erfolgreich) return;
 
-            // The path starts with //, so it matches every Ordner element in the whole document,
-            // not only those below pErgebnisKnoten.
+            // The path starts with .//, so it matches every Ordner element below pErgebnisKnoten,
+            // at any depth, and none elsewhere in the document.
             var ordnerCollection = pErgebnisKnoten.SelectNodes(".//Ordner");
             if (ordnerCollection != null)
             {
