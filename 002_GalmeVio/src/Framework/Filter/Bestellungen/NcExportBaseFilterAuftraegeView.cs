@@ -128,10 +128,10 @@ namespace GalmeVio.Framework.Filter.Bestellungen
       // List<T> is invariant, so a new List<NiToBestellung> is built from the array, which
       // converts to the interface type. Handlers therefore get their own list, not the grid's
       // collection.
-      var toOrderRes = new List<NiToBestellung>(ToBestellungen.ToArray());
+      var lBestellungTos = new List<NiToBestellung>(ToBestellungen.ToArray());
 
 
-      AuftraegeUebertragenEvent(toOrderRes);
+      AuftraegeUebertragenEvent(lBestellungTos);
 
       // Raising an event is synchronous, so this status display starts only after every subscriber
       // has returned.
